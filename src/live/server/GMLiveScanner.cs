@@ -1,7 +1,6 @@
 using System;
 using haxe.lang;
 using ast;
-using yyp;
 
 namespace live.server {
 	public class GMLiveScanner_scan_47__Fun : Function {

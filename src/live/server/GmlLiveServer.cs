@@ -182,7 +182,7 @@ namespace live.server {
 					return null;
 				}
 				
-				return global::haxe.lang.Runtime.toString(((global::haxe.ds.StringMap<string>) (global::haxe.ds.StringMap<object>.__hx_cast<string>(((global::haxe.ds.StringMap) ((object) (global::GmlLiveData.resNames) ))) )).@get(global::haxe.lang.Runtime.toString(res)).toDynamic());
+				return global::haxe.lang.Runtime.toString(((global::haxe.ds.StringMap<string>) (global::haxe.ds.StringMap<object>.__hx_cast<string>(((global::haxe.ds.StringMap) ((object) (global::live.server.GmlLiveData.resNames) ))) )).@get(global::haxe.lang.Runtime.toString(res)).toDynamic());
 			}
 			
 		}
@@ -214,7 +214,7 @@ namespace live.server {
 				name = resName;
 			}
 			else {
-				name = global::haxe.lang.Runtime.toString(((global::haxe.ds.StringMap<string>) (global::haxe.ds.StringMap<object>.__hx_cast<string>(((global::haxe.ds.StringMap) ((object) (global::GmlLiveData.resNames) ))) )).@get(resName).toDynamic());
+				name = global::haxe.lang.Runtime.toString(((global::haxe.ds.StringMap<string>) (global::haxe.ds.StringMap<object>.__hx_cast<string>(((global::haxe.ds.StringMap) ((object) (global::live.server.GmlLiveData.resNames) ))) )).@get(resName).toDynamic());
 			}
 			
 			// A name that cannot be resolved is still cached, as null, so later calls return null
@@ -225,7 +225,7 @@ namespace live.server {
 				return null;
 			}
 			
-			string file = global::GmlLiveData.projectDir;
+			string file = global::live.server.GmlLiveData.projectDir;
 			// The definition is read from objects/<name>/<name>.yy under the project directory.
 			file = global::haxe.lang.Runtime.concat(file, global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("/objects/", name), "/"), name), ".yy"));
 			object obj = new global::live.yy.YyJsonParser(global::sys.io.File.getContent(file)).doParse();
