@@ -9,7 +9,7 @@ public abstract class Array
 
 public sealed class Array<T> : Array
 {
-	public T[] __a;
+	T[] __a;
 
 	public Array(T[] native)
 	{

@@ -68,9 +68,9 @@ namespace haxe.lang
 
 	public class Closure : Function
 	{
-		public object obj;
-		public string field;
-		public int hash;
+		readonly object obj;
+		readonly string field;
+		readonly int hash;
 
 		public Closure(object obj, string field, int hash) : base(-1, -1)
 		{
