@@ -46,6 +46,21 @@ namespace live.server
 		
 		
 		/// <summary>
+		/// For a file whose time can't be checked. As in LiveRoom, the message prints once per
+		/// failure streak, and time drops to 0 so the asset is sent again once the file is back.
+		/// </summary>
+		public virtual void cantCheck(string file)
+		{
+			if (( this.time != 0.0 ))
+			{
+				this.time = 0.0;
+				global::System.Console.WriteLine(( (( "Couldn't check time of " + file )) + "." ));
+			}
+			
+		}
+		
+		
+		/// <summary>
 		/// Every asset is a LiveAsset&lt;object&gt; (procUpdate is only used as &lt;object, object&gt;),
 		/// so the cast hands back the same object.
 		/// </summary>
