@@ -803,11 +803,11 @@ namespace live.server
 						global::haxe.lang.Runtime.setField(theView, "hport", 738777065, hport.toDynamic());
 					}
 					
-					string obj = global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(view, "objId", 714210226, true));
+					object obj = global::haxe.lang.Runtime.getField(view, "objId", 714210226, true);
 					// Older files name the followed object objId, and newer ones name it objectId.
-					if (( obj == default(string) ))
+					if (( obj == default(object) ))
 					{
-						obj = global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(view, "objectId", 53226618, true));
+						obj = global::haxe.lang.Runtime.getField(view, "objectId", 53226618, true);
 					}
 					
 					string fullObjName = global::haxe.lang.Runtime.toString(getFullObjName.__hx_invoke1_o(0.0, obj));
