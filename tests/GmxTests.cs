@@ -1,0 +1,132 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Runtime.CompilerServices;
+using Xunit;
+using live.server;
+using sf.gml;
+
+public class GmxTests {
+	static string Sample([CallerFilePath] string src = "") {
+		return Path.Combine(Path.GetDirectoryName(src), "data", "projectgmx");
+	}
+	
+	static List<string> L(global::Array<string> a) {
+		List<string> r = new List<string>();
+		for (int i = 0; i < a.length; i++) r.Add(a[i]);
+		return r;
+	}
+	
+	static List<string> Idents() {
+		List<string> r = new List<string>();
+		for (int i = 0; i < GmlLiveData.files.length; i++) r.Add(((LiveFile) GmlLiveData.files[i]).ident);
+		return r;
+	}
+	
+	[Fact]
+	public void LoadIndexesGmxProjectWithConfigConstants() {
+		GmlLiveData.load(Path.Combine(Sample(), "sample.project.gmx"), "Release");
+		List<string> scripts = L(GmlLiveData.scriptPairs);
+		Assert.Contains(":scr_add(_,_)", scripts);
+		Assert.Contains(":scr_live(_)", scripts);
+		string macros = GmlLiveData.macroPairs.join(",");
+		Assert.Contains("PRJ_SPEED,4", macros);
+		Assert.Contains("CFG_DEBUG,false", macros);
+		Assert.Contains("EXT_LIMIT,16", macros);
+		Assert.Equal(new List<string> { "sh_tint" }, L(GmlLiveData.shaders));
+		Assert.True(GmlLiveData.shaderIsHLSL.exists("shaders\\sh_tint.shader"));
+		// obj_wall is the project's second object, so the collision key ends in 1.
+		List<string> idents = Idents();
+		Assert.Contains("gml_Script_scr_live", idents);
+		Assert.Contains("gml_Object_obj_test_Step_0", idents);
+		Assert.Contains("gml_Object_obj_test_Collision_1", idents);
+		Assert.Equal(3, idents.Count);
+	}
+	
+	[Fact]
+	public void LaterStepCodeIsTheEventsCodeNotTheXml() {
+		string dir = Path.Combine(Path.GetTempPath(), "gmx-" + Path.GetRandomFileName());
+		foreach (string f in Directory.GetFiles(Sample(), "*", SearchOption.AllDirectories)) {
+			string to = Path.Combine(dir, Path.GetRelativePath(Sample(), f));
+			Directory.CreateDirectory(Path.GetDirectoryName(to));
+			File.Copy(f, to);
+		}
+		try {
+			GmlLiveData.load(Path.Combine(dir, "sample.project.gmx"), null);
+			LiveClient client = new LiveClient("test", null, null);
+			client.update(new haxe.ds.StringMap<string>());
+			string obj = Path.Combine(dir, "objects", "obj_test.object.gmx");
+			File.WriteAllText(obj, File.ReadAllText(obj).Replace("x += PRJ_SPEED;", "x += PRJ_SPEED * 2; // a &lt; b"));
+			File.SetLastWriteTimeUtc(obj, System.DateTime.UtcNow.AddSeconds(5));
+			global::Array<object> files = (global::Array<object>) haxe.lang.Runtime.getField(client.update(new haxe.ds.StringMap<string>()), "files", 10018423, true);
+			Assert.Equal(1, files.length);
+			Assert.Equal("gml_Object_obj_test_Step_0", haxe.lang.Runtime.getField(files[0], "ident", 930693872, true));
+			Assert.Equal("if (live_call()) return live_result;\r\nx += PRJ_SPEED * 2; // a < b", haxe.lang.Runtime.getField(files[0], "code", 1103409453, true));
+		}
+		finally {
+			Directory.Delete(dir, true);
+		}
+	}
+	
+	const string Groups = "<?xml version=\"1.0\"?>\r\n<!-- generated -->\r\n<assets>\r\n"
+		+ "  <scripts name=\"scripts\">\r\n    <script>scripts\\a.gml</script>\r\n"
+		+ "    <scripts name=\"grp\">\r\n      <scripts name=\"inner\"><script>scripts\\b.gml</script></scripts>\r\n"
+		+ "      <script>scripts\\c.gml</script>\r\n    </scripts>\r\n  </scripts>\r\n"
+		+ "  <constants number=\"1\"><constant name=\"A&amp;B\">&lt;x&gt; &quot;q&quot; &#65;&#x42;<![CDATA[ <raw> & ]]></constant></constants>\r\n"
+		+ "  <n>12</n><f>0.5</f><bad>no</bad><empty/>\r\n</assets>";
+	
+	[Fact]
+	public void SfGmxFindsScriptsInNestedGroupsInDocumentOrder() {
+		SfGmx scripts = SfGmx.parse(Groups).find("scripts");
+		global::Array<object> all = scripts.findRec("script", null);
+		List<string> texts = new List<string>();
+		for (int i = 0; i < all.length; i++) texts.Add(((SfGmx) all[i]).text);
+		Assert.Equal(new List<string> { "scripts\\a.gml", "scripts\\b.gml", "scripts\\c.gml" }, texts);
+		Assert.Equal(1, scripts.findAll("script").length);
+		Assert.Equal(1, scripts.findAll("scripts").length);
+	}
+	
+	[Fact]
+	public void SfGmxDecodesEntitiesInTextAndAttributes() {
+		SfGmx c = SfGmx.parse(Groups).find("constants").find("constant");
+		Assert.Equal("A&B", c.attrMap.@get("name").value);
+		Assert.Equal("<x> \"q\" AB <raw> & ", c.text);
+	}
+	
+	[Fact]
+	public void SfGmxMissingOrNonNumericChildrenGiveNull() {
+		SfGmx root = SfGmx.parse(Groups);
+		Assert.Null(root.find("sprites"));
+		Assert.Null(root.findText("sprites"));
+		Assert.Equal(0, root.findAll("sprites").length);
+		Assert.False(root.find("empty").attrMap.@get("name").hasValue);
+		Assert.Equal("", root.findText("empty"));
+		Assert.Equal(12, root.findInt("n").value);
+		Assert.Equal(0.5, root.findFloat("f").value);
+		Assert.False(root.findInt("bad").hasValue);
+		Assert.False(root.findFloat("bad").hasValue);
+		Assert.False(root.findInt("missing").hasValue);
+	}
+	
+	static string Action(string libid, string id, string who, string code) {
+		return "<action><libid>" + libid + "</libid><id>" + id + "</id><whoName>" + who + "</whoName>"
+			+ "<arguments><argument><kind>1</kind><string>" + code + "</string></argument></arguments></action>";
+	}
+	
+	[Fact]
+	public void ReadEventWrapsCodeForAnotherInstanceInWith() {
+		SfGmx ev = SfGmx.parse("<event eventtype=\"3\" enumb=\"0\">" + Action("1", "603", "self", "a = 1;")
+			+ Action("1", "603", "self", "") + Action("1", "603", "other", "b = 2;") + "</event>");
+		Assert.Equal("a = 1;\r\nwith (other) {\r\nb = 2;\r\n}", YyEventRef.readEvent(ev, "gml_Object_o_Step_0"));
+		Assert.Null(YyEventRef.readError);
+	}
+	
+	[Theory]
+	[InlineData("1", "611", "Unsupported action ID in action 2 of gml_Object_o_Step_0")]
+	[InlineData("2", "603", "Unsupported library ID in action 2 of gml_Object_o_Step_0")]
+	public void ReadEventReportsTheFirstUnsupportedAction(string libid, string id, string error) {
+		SfGmx ev = SfGmx.parse("<event eventtype=\"3\" enumb=\"0\">" + Action("1", "603", "self", "a = 1;")
+			+ Action(libid, id, "self", "") + Action("1", "604", "self", "") + "</event>");
+		Assert.Equal("a = 1;", YyEventRef.readEvent(ev, "gml_Object_o_Step_0"));
+		Assert.Equal(error, YyEventRef.readError);
+	}
+}

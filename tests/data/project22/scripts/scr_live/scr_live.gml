@@ -1,0 +1,3 @@
+/// @param count
+if (live_call(argument0)) return live_result;
+return argument0 + 1;

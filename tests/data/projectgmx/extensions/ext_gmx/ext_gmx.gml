@@ -1,0 +1,2 @@
+#define ext_clamp
+return min(argument0, EXT_LIMIT);
