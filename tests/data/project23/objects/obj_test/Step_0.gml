@@ -1,0 +1,2 @@
+if (live_call()) return live_result;
+x += GRAVITY;

@@ -1,0 +1,14 @@
+#macro GRAVITY 0.5
+enum State { idle, walk = 5, jump }
+globalvar score_total;
+
+/// @param a
+/// @param b
+function scr_add(a, b) {
+	return a + b;
+}
+
+function scr_live(n) {
+	if (live_call(n)) return live_result;
+	return n * 2;
+}
