@@ -114,8 +114,13 @@ public class ScannerTests {
 		Scan("scr_none", "return 1;");
 		Scan("", "function f_named(a, b = 1) { }\nfunction f_mixed(a) { return argument3; }\nfunction f_nested() { var g = function() { }; }");
 		Scan("obj_a:Create_0", "return argument0;", "gml_Object_obj_a_Create_0");
+		Scan("", "#define d_one\nreturn argument1;\n#define d_two\nif (live_call()) { return 1; }");
 		Assert.Equal("scr_const|:scr_const(_,_,_)|scr_var|:scr_var(...)|scr_none|:scr_none()"
-			+ "|f_named|:f_named(_,_)|f_mixed|:f_mixed(_,_,_,_)|f_nested|:f_nested(...)", Pairs(GmlLiveData.scriptPairs));
+			+ "|f_named|:f_named(_,_)|f_mixed|:f_mixed(_,_,_,_)|f_nested|:f_nested(...)"
+			+ "|d_one|:d_one(_,_)|d_two|:d_two()", Pairs(GmlLiveData.scriptPairs));
+		// each #define section is a named scope of its own
+		Assert.Equal("gml_Script_d_two", ((LiveFile) GmlLiveData.files[0]).ident);
+		Assert.False(((LiveFile) GmlLiveData.files[0]).isFunction);
 	}
 
 	[Fact]

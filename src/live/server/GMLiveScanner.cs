@@ -128,7 +128,7 @@ namespace live.server {
 		
 		/// <summary>
 		/// A named scope is the whole script or event when name is not empty, otherwise each
-		/// top-level `function NAME(...)` (2.3). When one that holds a live call closes, it is
+		/// `#define NAME` section and each top-level `function NAME(...)` (2.3). When one that holds a live call closes, it is
 		/// handed to the _65 closure, which records a LiveFile; a live call outside any named
 		/// scope only warns. Returns the number of LiveFiles added.
 		/// </summary>
@@ -159,6 +159,8 @@ namespace live.server {
 			bool funcPending = false;
 			string funcName = null;
 			int funcArgs = 0;
+			// The scope of the last `#define NAME`, if any.
+			live.server.GMLiveScanner_CurlyLayer defined = null;
 			sf.io.StringReader q = new sf.io.StringReader(code);
 			while (q.get_loop()) {
 				int start = q.pos;
@@ -206,6 +208,26 @@ namespace live.server {
 						}
 						else if (dir == "region" || dir == "endregion") {
 							live.server.GMLiveScanner.skipLine(q);
+						}
+						else if (dir == "define" && name == "") {
+							// `#define NAME` starts the next script of a multi-script file (GMS1,
+							// extensions); whatever is open closes first.
+							while (layer != root) {
+								live.server.GMLiveScanner_CurlyLayer closing2 = layer;
+								layer = layer.parent;
+								if (closing2.name != null) {
+									onClose.__hx_invoke2_o(0.0, closing2, 0.0, closing2 != defined);
+									addSignature.__hx_invoke0_o();
+								}
+							}
+							live.server.GMLiveScanner.skipSpaces(q);
+							string dname = live.server.GMLiveScanner.readIdent(q);
+							layer = new live.server.GMLiveScanner_CurlyLayer(root, dname, live.server.GMLiveScanner.idOf(fmt, dname));
+							defined = layer;
+							name1[0] = dname;
+							hasFunctions[0] = false;
+							argVar[0] = false;
+							argMax[0] = -1;
 						}
 						
 						break;
@@ -310,7 +332,7 @@ namespace live.server {
 				live.server.GMLiveScanner_CurlyLayer closing1 = layer;
 				layer = layer.parent;
 				if (closing1.name != null) {
-					onClose.__hx_invoke2_o(0.0, closing1, 0.0, true);
+					onClose.__hx_invoke2_o(0.0, closing1, 0.0, closing1 != defined);
 					addSignature.__hx_invoke0_o();
 				}
 				

@@ -636,11 +636,10 @@ namespace live.server {
 									
 								}
 								
-								// Collision files are named by event id, not by target name, so
-								// the object's JSON is read to map each id to its
-								// collisionObjectId. For example, an id of 3 reads
-								// "Collision_3.gml" and is keyed by the target's id, with dashes
-								// changed to underscores.
+								// Collision files are named by the target's id, not by its name,
+								// so the object's JSON is read for each collisionObjectId. For
+								// example, a target id of 3 reads "Collision_3.gml" and is keyed
+								// by that id, with dashes changed to underscores.
 								if (hasCollisions) {
 									object objJson = new haxe.format.JsonParser(sys.io.File.getContent(objPath)).doParse();
 									int _g14 = 0;
@@ -649,7 +648,7 @@ namespace live.server {
 										object evObj = ((object) (_g15[_g14]) );
 										_g14 = (_g14 + 1);
 										if (Runtime.eq(Reflect.field(evObj, "eventtype"), 4)) {
-											string path3 = haxe.io.Path.join(new Array<string>(new string[]{objDir,( "Collision_" + Std.@string(Reflect.field(evObj, "id")) + ".gml" )}));
+											string path3 = haxe.io.Path.join(new Array<string>(new string[]{objDir,( "Collision_" + Std.@string(Reflect.field(evObj, "collisionObjectId")) + ".gml" )}));
 											string fmt = ( ( ( ( ( "gml_Object_" + name ) + "_Collision_" ) + StringTools.replace(Runtime.toString(Reflect.field(evObj, "collisionObjectId")), "-", "_") ) ) );
 											// The display name uses the target's resource name
 											// from resNames. That map is filled while resources
