@@ -17,7 +17,7 @@ public class AssetTests : IDisposable {
 	static string Data([CallerFilePath] string here = "") => Path.Combine(Path.GetDirectoryName(here), "data", "assets");
 
 	public AssetTests() {
-		dir = Path.Combine(Path.GetTempPath(), "gmlive-assets-" + Guid.NewGuid().ToString("N"));
+		dir = Path.Combine(Path.GetTempPath(), "assets-" + Guid.NewGuid().ToString("N"));
 		Copy(Data(), dir);
 		GmlLiveData.load(Path.Combine(dir, "assets.yyp"), null);
 		client = new LiveClient("test", null, null);
