@@ -24,61 +24,16 @@ namespace live.server
 		
 		protected static void __hx_ctor_live_server_LiveAnimCurve(global::live.server.LiveAnimCurve __hx_this, string name, string path, int steps)
 		{
-			__hx_this.name = name;
-			__hx_this.path = path;
+			global::live.server.LiveAsset<object>.__hx_ctor_live_server_LiveAsset(__hx_this, name, path);
 			// A step count that didn't parse arrives as 0; a segment then keeps only its ends.
 			__hx_this.steps = ( ( steps < 1 ) ? 1 : steps );
-			// The starting time is when the curve was added, so only later edits are sent.
-			__hx_this.time = ( (( global::System.DateTime.UtcNow.Ticks - global::Date.epochTicks )) / 10000.0 );
 		}
 		
 		
 		public int steps;
 		
 		
-		public override object update(global::live.server.LiveClient client)
-		{
-			double time = global::live.server.GmlLiveServer.timeOf(this.path);
-			if (( time == 0.0 ))
-			{
-				this.cantCheck(this.path);
-				return default(object);
-			}
-			
-			if (( this.time >= time ))
-			{
-				return default(object);
-			}
-			
-			string text = default(string);
-			try
-			{
-				text = global::sys.io.File.getContent(this.path);
-			}
-			catch (global::System.Exception e)
-			{
-				global::haxe.NativeStackTrace.exception = e;
-				global::System.Console.WriteLine(( (( "Couldn't retrieve contents of " + this.path )) + "." ));
-				return default(object);
-			}
-			
-			// time is recorded first, so a file that doesn't parse is not retried until it changes.
-			this.time = time;
-			try
-			{
-				return this.read(text);
-			}
-			catch (global::System.Exception e)
-			{
-				global::haxe.NativeStackTrace.exception = e;
-				global::System.Console.WriteLine(( (( (( "Couldn't parse " + this.path )) + ": " )) + global::Std.@string(global::haxe.Exception.caught(e).unwrap()) ));
-				return default(object);
-			}
-			
-		}
-		
-		
-		public virtual object read(string text)
+		public override object read(string text)
 		{
 			object json = new global::live.yy.YyJsonParser(text).doParse();
 			int type = global::haxe.lang.Runtime.toInt(global::Reflect.field(json, "function"));

@@ -28,6 +28,18 @@ namespace live.server
 		}
 		
 		
+		/// <summary>
+		/// What the asset kinds other than LiveRoom start with. The starting time is when the asset
+		/// was added, so only later edits are sent.
+		/// </summary>
+		protected static void __hx_ctor_live_server_LiveAsset(global::live.server.LiveAsset<T> __hx_this, string name, string path)
+		{
+			__hx_this.name = name;
+			__hx_this.path = path;
+			__hx_this.time = ( (( global::System.DateTime.UtcNow.Ticks - global::Date.epochTicks )) / 10000.0 );
+		}
+		
+		
 		public string name;
 		
 		public string path;
@@ -37,9 +49,148 @@ namespace live.server
 		
 		/// <summary>
 		/// Polled on every request; returns what the client should be sent, or null when there is
-		/// nothing new.
+		/// nothing new. By default the asset is the one text file at path: once per change, what
+		/// read makes of it.
 		/// </summary>
 		public virtual T update(global::live.server.LiveClient client)
+		{
+			global::Array<object> contents = this.newContents(new global::Array<string>(new string[]{this.path}), 0.0, false);
+			if (( contents == default(global::Array<object>) ))
+			{
+				return default(T);
+			}
+			
+			return this.parse(((string) (contents[0]) ));
+		}
+		
+		
+		/// <summary>
+		/// The contents of the files (text, or bytes when asked), in their order, when the newest of
+		/// time and the files' modification times is newer than this.time; null when it isn't, or
+		/// when a file can't be checked or read. this.time moves up to the newest before anything
+		/// parses the contents, so a file that doesn't parse is not retried until it changes.
+		/// </summary>
+		public virtual global::Array<object> newContents(global::Array<string> files, double time, bool bytes)
+		{
+			int i = 0;
+			while (( i < files.length ))
+			{
+				string file = files[i];
+				i = ( i + 1 );
+				double fileTime = this.checkTime(file);
+				if (( fileTime == 0.0 ))
+				{
+					return default(global::Array<object>);
+				}
+				
+				if (( fileTime > time ))
+				{
+					time = fileTime;
+				}
+				
+			}
+			
+			if (( this.time >= time ))
+			{
+				return default(global::Array<object>);
+			}
+			
+			global::Array<object> contents = new global::Array<object>(new object[]{});
+			i = 0;
+			while (( i < files.length ))
+			{
+				object fileContents = this.contentsOf(files[i], bytes);
+				i = ( i + 1 );
+				if (( fileContents == default(object) ))
+				{
+					return default(global::Array<object>);
+				}
+				
+				contents.push(fileContents);
+			}
+			
+			this.time = time;
+			return contents;
+		}
+		
+		
+		/// <summary>
+		/// The file's modification time (ms), or 0 when it can't be checked (cantCheck is called
+		/// then).
+		/// </summary>
+		public virtual double checkTime(string file)
+		{
+			double time = global::live.server.GmlLiveServer.timeOf(file);
+			if (( time == 0.0 ))
+			{
+				this.cantCheck(file);
+			}
+			
+			return time;
+		}
+		
+		
+		/// <summary>
+		/// The file's text, or its haxe.io.Bytes when bytes is set; null, with a message, when it
+		/// can't be read.
+		/// </summary>
+		public virtual object contentsOf(string file, bool bytes)
+		{
+			try
+			{
+				if (bytes)
+				{
+					return global::sys.io.File.getBytes(file);
+				}
+				
+				return global::sys.io.File.getContent(file);
+			}
+			catch (global::System.Exception e)
+			{
+				global::haxe.NativeStackTrace.exception = e;
+				global::System.Console.WriteLine(( (( "Couldn't retrieve contents of " + file )) + "." ));
+				return default(object);
+			}
+			
+		}
+		
+		
+		/// <summary>
+		/// What read makes of the file's text, or null, with a message, when it doesn't parse.
+		/// </summary>
+		public virtual T parse(string text)
+		{
+			try
+			{
+				return this.read(text);
+			}
+			catch (global::System.Exception e)
+			{
+				global::haxe.NativeStackTrace.exception = e;
+				global::System.Console.WriteLine(( (( (( "Couldn't parse " + this.path )) + ": " )) + global::Std.@string(global::haxe.Exception.caught(e).unwrap()) ));
+				return default(T);
+			}
+			
+		}
+		
+		
+		/// <summary>
+		/// Turns the file's text into what update returns: a .yy (2.2 or 2.3) goes to readYY, any
+		/// other file (GMS1's .gmx) to readGmx. A kind with one format overrides read itself.
+		/// </summary>
+		public virtual T read(string text)
+		{
+			return ( (( global::haxe.io.Path.extension(this.path).ToLowerInvariant() == "yy" )) ? this.readYY(text) : this.readGmx(text) );
+		}
+		
+		
+		public virtual T readYY(string text)
+		{
+			return default(T);
+		}
+		
+		
+		public virtual T readGmx(string text)
 		{
 			return default(T);
 		}

@@ -22,43 +22,21 @@ namespace live.server
 		
 		protected static void __hx_ctor_live_server_LiveIncludedFile(global::live.server.LiveIncludedFile __hx_this, string name, string path)
 		{
-			__hx_this.name = name;
-			__hx_this.path = path;
-			// The starting time is when the file was added, so only later edits are sent.
-			__hx_this.time = ( (( global::System.DateTime.UtcNow.Ticks - global::Date.epochTicks )) / 10000.0 );
+			global::live.server.LiveAsset<object>.__hx_ctor_live_server_LiveAsset(__hx_this, name, path);
 		}
 		
 		
 		public override object update(global::live.server.LiveClient client)
 		{
-			double time = global::live.server.GmlLiveServer.timeOf(this.path);
-			if (( time == 0.0 ))
-			{
-				this.cantCheck(this.path);
-				return default(object);
-			}
-			
-			if (( this.time >= time ))
+			global::Array<object> contents = this.newContents(new global::Array<string>(new string[]{this.path}), 0.0, true);
+			if (( contents == default(global::Array<object>) ))
 			{
 				return default(object);
 			}
 			
-			global::haxe.io.Bytes bytes = default(global::haxe.io.Bytes);
-			try
-			{
-				bytes = global::sys.io.File.getBytes(this.path);
-			}
-			catch (global::System.Exception e)
-			{
-				global::haxe.NativeStackTrace.exception = e;
-				global::System.Console.WriteLine(( (( "Couldn't retrieve contents of " + this.path )) + "." ));
-				return default(object);
-			}
-			
-			this.time = time;
 			object data = new global::haxe.lang.DynamicObject(new int[]{}, new object[]{}, new int[]{}, new double[]{});
 			global::haxe.lang.Runtime.setField(data, "path", 1246881189, this.name);
-			global::haxe.lang.Runtime.setField(data, "data", 1113806378, ((string) (global::haxe.crypto.Base64.encode(bytes, default(global::haxe.lang.Null<bool>))) ));
+			global::haxe.lang.Runtime.setField(data, "data", 1113806378, ((string) (global::haxe.crypto.Base64.encode(((global::haxe.io.Bytes) (contents[0]) ), default(global::haxe.lang.Null<bool>))) ));
 			return data;
 		}
 		

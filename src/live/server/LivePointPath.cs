@@ -23,63 +23,14 @@ namespace live.server
 		
 		protected static void __hx_ctor_live_server_LivePointPath(global::live.server.LivePointPath __hx_this, string name, string path)
 		{
-			__hx_this.isYY = ( global::haxe.io.Path.extension(path).ToLowerInvariant() == "yy" );
-			__hx_this.name = name;
-			__hx_this.path = path;
-			// The starting time is when the path was added, so only later edits are sent.
-			__hx_this.time = ( (( global::System.DateTime.UtcNow.Ticks - global::Date.epochTicks )) / 10000.0 );
-		}
-		
-		
-		public bool isYY;
-		
-		
-		public override object update(global::live.server.LiveClient client)
-		{
-			double time = global::live.server.GmlLiveServer.timeOf(this.path);
-			if (( time == 0.0 ))
-			{
-				this.cantCheck(this.path);
-				return default(object);
-			}
-			
-			if (( this.time >= time ))
-			{
-				return default(object);
-			}
-			
-			string text = default(string);
-			try
-			{
-				text = global::sys.io.File.getContent(this.path);
-			}
-			catch (global::System.Exception e)
-			{
-				global::haxe.NativeStackTrace.exception = e;
-				global::System.Console.WriteLine(( (( "Couldn't retrieve contents of " + this.path )) + "." ));
-				return default(object);
-			}
-			
-			// time is recorded first, so a file that doesn't parse is not retried until it changes.
-			this.time = time;
-			try
-			{
-				return ( (this.isYY) ? this.readYY(text) : this.readGmx(text) );
-			}
-			catch (global::System.Exception e)
-			{
-				global::haxe.NativeStackTrace.exception = e;
-				global::System.Console.WriteLine(( (( (( "Couldn't parse " + this.path )) + ": " )) + global::Std.@string(global::haxe.Exception.caught(e).unwrap()) ));
-				return default(object);
-			}
-			
+			global::live.server.LiveAsset<object>.__hx_ctor_live_server_LiveAsset(__hx_this, name, path);
 		}
 		
 		
 		/// <summary>
 		/// 2.2 and 2.3 share the keys kind, closed, precision and points[{x, y, speed}].
 		/// </summary>
-		public virtual object readYY(string text)
+		public override object readYY(string text)
 		{
 			object json = new global::live.yy.YyJsonParser(text).doParse();
 			global::Array<object> points = new global::Array<object>(new object[]{});
@@ -99,7 +50,7 @@ namespace live.server
 		/// <summary>
 		/// A .path.gmx holds each point as "x,y,speed" text in &lt;points&gt;&lt;point&gt;.
 		/// </summary>
-		public virtual object readGmx(string text)
+		public override object readGmx(string text)
 		{
 			global::sf.gml.SfGmx gmx = global::sf.gml.SfGmx.parse(text);
 			global::Array<object> points = new global::Array<object>(new object[]{});

@@ -23,10 +23,7 @@ namespace live.server
 		
 		protected static void __hx_ctor_live_server_LiveShader(global::live.server.LiveShader __hx_this, string name, string path)
 		{
-			__hx_this.name = name;
-			__hx_this.path = path;
-			// The starting time is when the shader was added, so only later edits are sent.
-			__hx_this.time = ( (( global::System.DateTime.UtcNow.Ticks - global::Date.epochTicks )) / 10000.0 );
+			global::live.server.LiveAsset<object>.__hx_ctor_live_server_LiveAsset(__hx_this, name, path);
 			if (( global::haxe.io.Path.extension(path).ToLowerInvariant() == "yy" ))
 			{
 				__hx_this.files = new global::Array<string>(new string[]{global::haxe.io.Path.withExtension(path, "vsh"), global::haxe.io.Path.withExtension(path, "fsh")});
@@ -52,56 +49,17 @@ namespace live.server
 		
 		public override object update(global::live.server.LiveClient client)
 		{
-			double time = 0.0;
-			int i = 0;
-			while (( i < this.files.length ))
-			{
-				string file = this.files[i];
-				i = ( i + 1 );
-				double fileTime = global::live.server.GmlLiveServer.timeOf(file);
-				if (( fileTime == 0.0 ))
-				{
-					this.cantCheck(file);
-					return default(object);
-				}
-				
-				if (( fileTime > time ))
-				{
-					time = fileTime;
-				}
-				
-			}
-			
-			if (( this.time >= time ))
+			global::Array<object> texts = this.newContents(this.files, 0.0, false);
+			if (( texts == default(global::Array<object>) ))
 			{
 				return default(object);
 			}
 			
-			global::Array<string> texts = new global::Array<string>(new string[]{});
-			i = 0;
-			while (( i < this.files.length ))
-			{
-				string file = this.files[i];
-				i = ( i + 1 );
-				try
-				{
-					texts.push(global::sys.io.File.getContent(file));
-				}
-				catch (global::System.Exception e)
-				{
-					global::haxe.NativeStackTrace.exception = e;
-					global::System.Console.WriteLine(( (( "Couldn't retrieve contents of " + file )) + "." ));
-					return default(object);
-				}
-				
-			}
-			
-			this.time = time;
-			string vertex = texts[0];
+			string vertex = ((string) (texts[0]) );
 			string fragment = default(string);
 			if (( texts.length > 1 ))
 			{
-				fragment = texts[1];
+				fragment = ((string) (texts[1]) );
 			}
 			else
 			{

@@ -24,18 +24,12 @@ namespace live.server
 		
 		protected static void __hx_ctor_live_server_LiveSprite(global::live.server.LiveSprite __hx_this, string name, string path)
 		{
-			__hx_this.isYY = ( global::haxe.io.Path.extension(path).ToLowerInvariant() == "yy" );
-			__hx_this.name = name;
-			__hx_this.path = path;
-			// The starting time is when the sprite was added, so only later edits are sent.
-			__hx_this.time = ( (( global::System.DateTime.UtcNow.Ticks - global::Date.epochTicks )) / 10000.0 );
+			global::live.server.LiveAsset<object>.__hx_ctor_live_server_LiveAsset(__hx_this, name, path);
 			__hx_this.fileTime = 0.0;
 			__hx_this.data = default(object);
 			__hx_this.frames = new global::Array<string>(new string[]{});
 		}
 		
-		
-		public bool isYY;
 		
 		/// <summary>
 		/// Modification time of the sprite file when it was last parsed into data and frames.
@@ -55,10 +49,9 @@ namespace live.server
 		
 		public override object update(global::live.server.LiveClient client)
 		{
-			double time = global::live.server.GmlLiveServer.timeOf(this.path);
+			double time = this.checkTime(this.path);
 			if (( time == 0.0 ))
 			{
-				this.cantCheck(this.path);
 				return default(object);
 			}
 			
@@ -66,31 +59,15 @@ namespace live.server
 			// that fails to parse is left alone until it changes again.
 			if (( time > this.fileTime ))
 			{
-				string text = default(string);
-				try
+				string text = ((string) (this.contentsOf(this.path, false)) );
+				if (( text == default(string) ))
 				{
-					text = global::sys.io.File.getContent(this.path);
-				}
-				catch (global::System.Exception e)
-				{
-					global::haxe.NativeStackTrace.exception = e;
-					global::System.Console.WriteLine(( (( "Couldn't retrieve contents of " + this.path )) + "." ));
 					return default(object);
 				}
 				
 				this.fileTime = time;
 				this.frames = new global::Array<string>(new string[]{});
-				try
-				{
-					this.data = ( (this.isYY) ? this.readYY(text) : this.readGmx(text) );
-				}
-				catch (global::System.Exception e)
-				{
-					global::haxe.NativeStackTrace.exception = e;
-					this.data = default(object);
-					global::System.Console.WriteLine(( (( (( "Couldn't parse " + this.path )) + ": " )) + global::Std.@string(global::haxe.Exception.caught(e).unwrap()) ));
-				}
-				
+				this.data = this.parse(text);
 			}
 			
 			if (( this.data == default(object) ))
@@ -99,52 +76,21 @@ namespace live.server
 			}
 			
 			// The newest of the sprite file and its frame images decides whether to send.
-			int i = 0;
-			while (( i < this.frames.length ))
-			{
-				string framePath = this.frames[i];
-				i = ( i + 1 );
-				double frameTime = global::live.server.GmlLiveServer.timeOf(framePath);
-				if (( frameTime == 0.0 ))
-				{
-					this.cantCheck(framePath);
-					return default(object);
-				}
-				
-				if (( frameTime > time ))
-				{
-					time = frameTime;
-				}
-				
-			}
-			
-			if (( this.time >= time ))
+			global::Array<object> contents = this.newContents(this.frames, time, true);
+			if (( contents == default(global::Array<object>) ))
 			{
 				return default(object);
 			}
 			
 			global::Array<object> images = new global::Array<object>(new object[]{});
-			i = 0;
-			while (( i < this.frames.length ))
+			int i = 0;
+			while (( i < contents.length ))
 			{
-				string imagePath = this.frames[i];
+				global::haxe.io.Bytes bytes = ((global::haxe.io.Bytes) (contents[i]) );
 				i = ( i + 1 );
-				global::haxe.io.Bytes bytes = default(global::haxe.io.Bytes);
-				try
-				{
-					bytes = global::sys.io.File.getBytes(imagePath);
-				}
-				catch (global::System.Exception e)
-				{
-					global::haxe.NativeStackTrace.exception = e;
-					global::System.Console.WriteLine(( (( "Couldn't retrieve contents of " + imagePath )) + "." ));
-					return default(object);
-				}
-				
 				images.push(((string) (global::haxe.crypto.Base64.encode(bytes, default(global::haxe.lang.Null<bool>))) ));
 			}
 			
-			this.time = time;
 			// data is rebuilt whenever the sprite file is parsed, so the frames can be set on it.
 			global::haxe.lang.Runtime.setField(this.data, "frames", 746958758, images);
 			return this.data;
@@ -157,7 +103,7 @@ namespace live.server
 		/// &lt;frame&gt;.png. A 2.3 collisionKind of 4 (precise per frame) is reported as precise
 		/// with separate masks, as 2.2 and GMS1 store it.
 		/// </summary>
-		public virtual object readYY(string text)
+		public override object readYY(string text)
 		{
 			object json = new global::live.yy.YyJsonParser(text).doParse();
 			string dir = global::haxe.io.Path.directory(this.path);
@@ -205,7 +151,7 @@ namespace live.server
 		/// A .sprite.gmx lists its frames as paths relative to its own folder, with backslashes,
 		/// and spells the origin xorig/yorigin.
 		/// </summary>
-		public virtual object readGmx(string text)
+		public override object readGmx(string text)
 		{
 			global::sf.gml.SfGmx gmx = global::sf.gml.SfGmx.parse(text);
 			string dir = global::haxe.io.Path.directory(this.path);
