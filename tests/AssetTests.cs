@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Runtime.CompilerServices;
 using System.Text.Json;
 using Xunit;
 using live.server;
@@ -14,22 +13,13 @@ public class AssetTests : IDisposable {
 	readonly string dir;
 	LiveClient client;
 
-	static string Data([CallerFilePath] string here = "") => Path.Combine(Path.GetDirectoryName(here), "data", "assets");
-
 	public AssetTests() {
-		dir = Path.Combine(Path.GetTempPath(), "assets-" + Guid.NewGuid().ToString("N"));
-		Copy(Data(), dir);
+		dir = TestData.Copy("assets");
 		GmlLiveData.load(Path.Combine(dir, "assets.yyp"), null);
 		client = new LiveClient("test", null, null);
 	}
 
 	public void Dispose() => Directory.Delete(dir, true);
-
-	static void Copy(string from, string to) {
-		Directory.CreateDirectory(to);
-		foreach (string f in Directory.GetFiles(from)) File.Copy(f, Path.Combine(to, Path.GetFileName(f)));
-		foreach (string d in Directory.GetDirectories(from)) Copy(d, Path.Combine(to, Path.GetFileName(d)));
-	}
 
 	/// <summary>The reply as the server prints it, parsed back.</summary>
 	JsonElement Update(params string[] keyValues) {

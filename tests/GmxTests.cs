@@ -1,13 +1,12 @@
 using System.Collections.Generic;
 using System.IO;
-using System.Runtime.CompilerServices;
 using Xunit;
 using live.server;
 using sf.gml;
 
 public class GmxTests {
-	static string Sample([CallerFilePath] string src = "") {
-		return Path.Combine(Path.GetDirectoryName(src), "data", "projectgmx");
+	static string Sample() {
+		return TestData.Dir("projectgmx");
 	}
 	
 	static List<string> L(global::Array<string> a) {
@@ -44,12 +43,7 @@ public class GmxTests {
 	
 	[Fact]
 	public void LaterStepCodeIsTheEventsCodeNotTheXml() {
-		string dir = Path.Combine(Path.GetTempPath(), "gmx-" + Path.GetRandomFileName());
-		foreach (string f in Directory.GetFiles(Sample(), "*", SearchOption.AllDirectories)) {
-			string to = Path.Combine(dir, Path.GetRelativePath(Sample(), f));
-			Directory.CreateDirectory(Path.GetDirectoryName(to));
-			File.Copy(f, to);
-		}
+		string dir = TestData.Copy("projectgmx");
 		try {
 			GmlLiveData.load(Path.Combine(dir, "sample.project.gmx"), null);
 			LiveClient client = new LiveClient("test", null, null);

@@ -6,20 +6,6 @@ using Xunit;
 using live.server;
 
 public class RoomTests {
-	// A fresh copy of tests/data/<name>, so that edits and mtimes don't touch the repo.
-	static string CopyData(string name) {
-		string src = AppContext.BaseDirectory;
-		while (!Directory.Exists(Path.Combine(src, "data", name))) src = Path.GetDirectoryName(src);
-		src = Path.Combine(src, "data", name);
-		string dst = Path.Combine(Path.GetTempPath(), "rooms-" + Guid.NewGuid().ToString("N"));
-		foreach (string f in Directory.GetFiles(src, "*", SearchOption.AllDirectories)) {
-			string to = Path.Combine(dst, Path.GetRelativePath(src, f));
-			Directory.CreateDirectory(Path.GetDirectoryName(to));
-			File.Copy(f, to);
-		}
-		return dst;
-	}
-
 	static haxe.ds.StringMap<string> Req(string key = null, string value = null) {
 		var e = new haxe.ds.StringMap<string>();
 		if (key != null) e.set(key, value);
@@ -59,7 +45,7 @@ public class RoomTests {
 
 	[Fact]
 	public void Room23IsSentOncePerChange() {
-		string dir = CopyData("rooms23");
+		string dir = TestData.Copy("rooms23");
 		GmlLiveData.load(Path.Combine(dir, "rooms23.yyp"), null);
 		long buildDate = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() + 1000;
 		var client = new LiveClient("test", null, buildDate.ToString());
@@ -100,7 +86,7 @@ public class RoomTests {
 
 	[Fact]
 	public void GmxRoomFields() {
-		string dir = CopyData("roomsgmx");
+		string dir = TestData.Copy("roomsgmx");
 		GmlLiveData.load(Path.Combine(dir, "roomsgmx.project.gmx"), null);
 		var client = new LiveClient("test", null, null);
 		// With no buildDate the room is sent on the poll that adds it.
@@ -152,7 +138,7 @@ public class RoomTests {
 
 	[Fact]
 	public void Room22FieldsAndLinkedCodeFiles() {
-		string dir = CopyData("rooms22");
+		string dir = TestData.Copy("rooms22");
 		GmlLiveData.load(Path.Combine(dir, "rooms22.yyp"), null);
 		var client = new LiveClient("test", null, null);
 		object room = OneRoom(client.update(Req("rooms1", "rm_old")), "rm_old");

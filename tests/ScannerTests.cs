@@ -1,20 +1,9 @@
 using System;
 using System.IO;
-using System.Runtime.CompilerServices;
 using Xunit;
 using live.server;
 
 public class ScannerTests {
-	static string DataDir(string name, [CallerFilePath] string src = "") {
-		return Path.Combine(Path.GetDirectoryName(src), "data", name);
-	}
-
-	static void CopyDir(string from, string to) {
-		Directory.CreateDirectory(to);
-		foreach (string f in Directory.GetFiles(from)) File.Copy(f, Path.Combine(to, Path.GetFileName(f)));
-		foreach (string d in Directory.GetDirectories(from)) CopyDir(d, Path.Combine(to, Path.GetFileName(d)));
-	}
-
 	static object Field(object o, string name) {
 		return global::Reflect.field(o, name);
 	}
@@ -26,8 +15,7 @@ public class ScannerTests {
 
 	[Fact]
 	public void Project23ChangedScopeIsSentOnce() {
-		string dir = Path.Combine(Path.GetTempPath(), "scanner-" + Guid.NewGuid().ToString("N"));
-		CopyDir(DataDir("project23"), dir);
+		string dir = TestData.Copy("project23");
 		try {
 			GmlLiveData.load(Path.Combine(dir, "project23.yyp"), "Default");
 			Assert.Equal(2, GmlLiveData.files.length);

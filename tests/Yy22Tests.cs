@@ -1,12 +1,11 @@
 using System.Collections.Generic;
 using System.IO;
-using System.Runtime.CompilerServices;
 using Xunit;
 using live.server;
 
 public class Yy22Tests {
-	static string Sample([CallerFilePath] string src = "") {
-		return Path.Combine(Path.GetDirectoryName(src), "data", "project22");
+	static string Sample() {
+		return TestData.Dir("project22");
 	}
 	
 	static List<string> L(global::Array<string> a) {
@@ -41,12 +40,7 @@ public class Yy22Tests {
 	
 	[Fact]
 	public void UnreadableScriptIsReportedAndIndexingGoesOn() {
-		string dir = Path.Combine(Path.GetTempPath(), "yy22-" + Path.GetRandomFileName());
-		foreach (string f in Directory.GetFiles(Sample(), "*", SearchOption.AllDirectories)) {
-			string to = Path.Combine(dir, Path.GetRelativePath(Sample(), f));
-			Directory.CreateDirectory(Path.GetDirectoryName(to));
-			File.Copy(f, to);
-		}
+		string dir = TestData.Copy("project22");
 		TextWriter stdout = System.Console.Out;
 		StringWriter log = new StringWriter();
 		try {

@@ -212,14 +212,7 @@ namespace live.server {
 						else if (dir == "define" && name == "") {
 							// `#define NAME` starts the next script of a multi-script file (GMS1,
 							// extensions); whatever is open closes first.
-							while (layer != root) {
-								live.server.GMLiveScanner_CurlyLayer closing2 = layer;
-								layer = layer.parent;
-								if (closing2.name != null) {
-									onClose.__hx_invoke2_o(0.0, closing2, 0.0, closing2 != defined);
-									addSignature.__hx_invoke0_o();
-								}
-							}
+							live.server.GMLiveScanner.closeOpen(layer, root, defined, onClose, addSignature);
 							live.server.GMLiveScanner.skipSpaces(q);
 							string dname = live.server.GMLiveScanner.readIdent(q);
 							layer = new live.server.GMLiveScanner_CurlyLayer(root, dname, live.server.GMLiveScanner.idOf(fmt, dname));
@@ -328,16 +321,7 @@ namespace live.server {
 			}
 			
 			// Scopes left open at the end close here, the whole file last.
-			while (layer != root) {
-				live.server.GMLiveScanner_CurlyLayer closing1 = layer;
-				layer = layer.parent;
-				if (closing1.name != null) {
-					onClose.__hx_invoke2_o(0.0, closing1, 0.0, closing1 != defined);
-					addSignature.__hx_invoke0_o();
-				}
-				
-			}
-			
+			live.server.GMLiveScanner.closeOpen(layer, root, defined, onClose, addSignature);
 			onClose.__hx_invoke2_o(0.0, root, 0.0, false);
 			if (name != "") {
 				name1[0] = name;
@@ -345,6 +329,24 @@ namespace live.server {
 			}
 			
 			return ( live.server.GmlLiveData.files.length - filesBefore );
+		}
+		
+		
+		/// <summary>
+		/// Closes the scopes still open above root, innermost first. Each named one goes to
+		/// onClose (as a function unless it is the `#define` scope) and gets its signature.
+		/// </summary>
+		public static void closeOpen(live.server.GMLiveScanner_CurlyLayer layer, live.server.GMLiveScanner_CurlyLayer root, live.server.GMLiveScanner_CurlyLayer defined, Function onClose, Function addSignature) {
+			while (layer != root) {
+				live.server.GMLiveScanner_CurlyLayer closing = layer;
+				layer = layer.parent;
+				if (closing.name != null) {
+					onClose.__hx_invoke2_o(0.0, closing, 0.0, closing != defined);
+					addSignature.__hx_invoke0_o();
+				}
+				
+			}
+			
 		}
 		
 		
