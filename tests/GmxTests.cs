@@ -9,12 +9,6 @@ public class GmxTests {
 		return TestData.Dir("projectgmx");
 	}
 	
-	static List<string> L(global::Array<string> a) {
-		List<string> r = new List<string>();
-		for (int i = 0; i < a.length; i++) r.Add(a[i]);
-		return r;
-	}
-	
 	static List<string> Idents() {
 		List<string> r = new List<string>();
 		for (int i = 0; i < GmlLiveData.files.length; i++) r.Add(((LiveFile) GmlLiveData.files[i]).ident);
@@ -24,14 +18,14 @@ public class GmxTests {
 	[Fact]
 	public void LoadIndexesGmxProjectWithConfigConstants() {
 		GmlLiveData.load(Path.Combine(Sample(), "sample.project.gmx"), "Release");
-		List<string> scripts = L(GmlLiveData.scriptPairs);
+		List<string> scripts = TestData.List(GmlLiveData.scriptPairs);
 		Assert.Contains(":scr_add(_,_)", scripts);
 		Assert.Contains(":scr_live(_)", scripts);
 		string macros = GmlLiveData.macroPairs.join(",");
 		Assert.Contains("PRJ_SPEED,4", macros);
 		Assert.Contains("CFG_DEBUG,false", macros);
 		Assert.Contains("EXT_LIMIT,16", macros);
-		Assert.Equal(new List<string> { "sh_tint" }, L(GmlLiveData.shaders));
+		Assert.Equal(new List<string> { "sh_tint" }, TestData.List(GmlLiveData.shaders));
 		Assert.True(GmlLiveData.shaderIsHLSL.exists("shaders\\sh_tint.shader"));
 		// obj_wall is the project's second object, so the collision key ends in 1.
 		List<string> idents = Idents();

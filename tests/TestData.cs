@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Runtime.CompilerServices;
 
@@ -20,5 +21,12 @@ static class TestData {
 			File.Copy(f, to);
 		}
 		return dir;
+	}
+
+	/// <summary>An index list such as GmlLiveData.scriptPairs, as a list to assert on.</summary>
+	public static List<string> List(global::Array<string> a) {
+		List<string> r = new List<string>();
+		for (int i = 0; i < a.length; i++) r.Add(a[i]);
+		return r;
 	}
 }

@@ -8,12 +8,6 @@ public class Yy22Tests {
 		return TestData.Dir("project22");
 	}
 	
-	static List<string> L(global::Array<string> a) {
-		List<string> r = new List<string>();
-		for (int i = 0; i < a.length; i++) r.Add(a[i]);
-		return r;
-	}
-	
 	static Dictionary<string, string> Files() {
 		Dictionary<string, string> r = new Dictionary<string, string>();
 		for (int i = 0; i < GmlLiveData.files.length; i++) {
@@ -27,9 +21,9 @@ public class Yy22Tests {
 	public void LoadIndexes22Project() {
 		GmlLiveData.load(Path.Combine(Sample(), "sample.yyp"), null);
 		Assert.True(GmlLiveData.isGMS2);
-		Assert.Contains(":scr_live(_)", L(GmlLiveData.scriptPairs));
+		Assert.Contains(":scr_live(_)", TestData.List(GmlLiveData.scriptPairs));
 		Assert.Contains("EXT_LIMIT,16", GmlLiveData.macroPairs.join(","));
-		Assert.Equal(new List<string> { "sh_tint" }, L(GmlLiveData.shaders));
+		Assert.Equal(new List<string> { "sh_tint" }, TestData.List(GmlLiveData.shaders));
 		Assert.Equal("obj_wall", GmlLiveData.resNames.@get("0c1f3a20-7d2e-4b4c-9a51-000000000020").value);
 		Dictionary<string, string> files = Files();
 		Assert.Equal("scr_live", files["gml_Script_scr_live"]);
@@ -57,6 +51,6 @@ public class Yy22Tests {
 		Dictionary<string, string> files = Files();
 		Assert.False(files.ContainsKey("gml_Script_scr_live"));
 		Assert.Equal(2, files.Count);
-		Assert.Equal(new List<string> { "sh_tint" }, L(GmlLiveData.shaders));
+		Assert.Equal(new List<string> { "sh_tint" }, TestData.List(GmlLiveData.shaders));
 	}
 }
