@@ -22,7 +22,8 @@ public class GmxTests {
 		Assert.Contains(":scr_add(_,_)", scripts);
 		Assert.Contains(":scr_live(_)", scripts);
 		string macros = GmlLiveData.macroPairs.join(",");
-		Assert.Contains("PRJ_SPEED,4", macros);
+		Assert.Contains("PRJ_SPEED,8", macros); // the config's value replaces the project's 4
+		Assert.Equal("8", GmlLiveData.macroMap.get("PRJ_SPEED").value);
 		Assert.Contains("CFG_DEBUG,false", macros);
 		Assert.Contains("EXT_LIMIT,16", macros);
 		Assert.Equal(new List<string> { "sh_tint" }, TestData.List(GmlLiveData.shaders));

@@ -17,7 +17,10 @@ public class ScannerTests {
 	public void Project23ChangedScopeIsSentOnce() {
 		string dir = TestData.Copy("project23");
 		try {
-			GmlLiveData.load(Path.Combine(dir, "project23.yyp"), "Default");
+			GmlLiveData.load(Path.Combine(dir, "project23.yyp"), "Release");
+			// the config's macro replaces the plain one defined before it
+			Assert.Equal("live_auto_call|if (false) {}|GRAVITY|0.25", Pairs(GmlLiveData.macroPairs));
+			Assert.Equal("0.25", GmlLiveData.macroMap.get("GRAVITY").value);
 			Assert.Equal(2, GmlLiveData.files.length);
 			var client = new LiveClient("test", null, null);
 			Assert.Equal(2, UpdateFiles(client).length); // first poll sends the baseline

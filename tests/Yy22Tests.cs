@@ -28,6 +28,7 @@ public class Yy22Tests {
 		Dictionary<string, string> files = Files();
 		Assert.Equal("scr_live", files["gml_Script_scr_live"]);
 		Assert.Equal("obj_test:Step_0", files["gml_Object_obj_test_Step_0"]);
+		// the collision target obj_wall is listed after obj_test in sample.yyp
 		Assert.Equal("obj_test:Collision_obj_wall", files["gml_Object_obj_test_Collision_0c1f3a20_7d2e_4b4c_9a51_000000000020"]);
 		Assert.Equal(3, files.Count);
 	}

@@ -541,7 +541,8 @@ namespace live.server {
 		/// <summary>
 		/// `#macro [Config:]NAME value`, the value running to the end of the line and on over
 		/// lines that end in a backslash (kept as line breaks). A prefixed macro is kept only
-		/// for the current config; the first definition of a name wins.
+		/// for the current config and replaces a plain one, wherever either stands; otherwise the
+		/// first definition of a name wins.
 		/// </summary>
 		public static void readMacro(sf.io.StringReader q) {
 			live.server.GMLiveScanner.skipBlanks(q);
@@ -583,10 +584,8 @@ namespace live.server {
 				return;
 			}
 			
-			if (!live.server.GmlLiveData.macroMap.exists(name)) {
-				live.server.GmlLiveData.macroMap.@set(name, v);
-				live.server.GmlLiveData.macroPairs.push(name);
-				live.server.GmlLiveData.macroPairs.push(v);
+			if (prefix != null || !live.server.GmlLiveData.macroMap.exists(name)) {
+				live.server.GmlLiveData.setMacro(name, v);
 			}
 			
 		}

@@ -55,6 +55,28 @@ namespace live.server {
 		}
 		
 		
+		/// <summary>
+		/// Sets a macro: a new name is added to macroMap and macroPairs, a known one gets the new
+		/// value in both.
+		/// </summary>
+		public static void setMacro(string name, string value) {
+			if (live.server.GmlLiveData.macroMap.exists(name)) {
+				int i = 0;
+				while (live.server.GmlLiveData.macroPairs[i] != name) {
+					i = ( i + 2 );
+				}
+				
+				live.server.GmlLiveData.macroPairs[( i + 1 )] = value;
+			}
+			else {
+				live.server.GmlLiveData.macroPairs.push(name);
+				live.server.GmlLiveData.macroPairs.push(value);
+			}
+			
+			live.server.GmlLiveData.macroMap.@set(name, value);
+		}
+		
+		
 		public static void load1ext(string dir) {
 			sf.gml.SfGmx gmx = sf.gml.SfGmx.parse(sys.io.File.getContent(( dir + ".extension.gmx" )));
 			// The tool's own extension is skipped, so its code is not indexed.
@@ -96,7 +118,7 @@ namespace live.server {
 									string value = gmc.findText("value");
 									// The first definition of a name wins, and later duplicates
 									// are ignored. This same rule applies wherever constants are
-									// merged into macroMap.
+									// merged into macroMap, but a config's value replaces it.
 									if (!((haxe.ds.StringMap<string>) (haxe.ds.StringMap<object>.__hx_cast<string>(((haxe.ds.StringMap) (live.server.GmlLiveData.macroMap)))) ).exists(key)) {
 										((haxe.ds.StringMap<string>) (haxe.ds.StringMap<object>.__hx_cast<string>(((haxe.ds.StringMap) (live.server.GmlLiveData.macroMap)))) ).@set(key, value);
 										live.server.GmlLiveData.macroPairs.push(key);
@@ -446,8 +468,8 @@ namespace live.server {
 				
 			}
 			
-			// Config constants are merged last, so a project constant with the same name keeps its
-			// value. A missing config file only prints a message and stops this step.
+			// Config constants are merged last, and a config's value replaces a project constant
+			// with the same name. A missing config file only prints a message and stops this step.
 			if (config != default(string)) {
 				try {
 					string configPath = ( ( ( ( prjPath + "/Configs/" ) + config ) ) + ".config.gmx" );
@@ -484,13 +506,7 @@ namespace live.server {
 						sf.gml.SfGmx constantGmx1 = ((sf.gml.SfGmx) (_g28[_g27]) );
 						_g27 = (_g27 + 1);
 						string key = Runtime.toString(((haxe.ds.StringMap<string>) (haxe.ds.StringMap<object>.__hx_cast<string>(((haxe.ds.StringMap) ((object) (constantGmx1.attrMap))))) ).@get("name").toDynamic());
-						string value = constantGmx1.text;
-						if (!((haxe.ds.StringMap<string>) (haxe.ds.StringMap<object>.__hx_cast<string>(((haxe.ds.StringMap) (live.server.GmlLiveData.macroMap)))) ).exists(key)) {
-							((haxe.ds.StringMap<string>) (haxe.ds.StringMap<object>.__hx_cast<string>(((haxe.ds.StringMap) (live.server.GmlLiveData.macroMap)))) ).@set(key, value);
-							live.server.GmlLiveData.macroPairs.push(key);
-							live.server.GmlLiveData.macroPairs.push(value);
-						}
-						
+						live.server.GmlLiveData.setMacro(key, constantGmx1.text);
 					}
 					
 				}
@@ -575,14 +591,22 @@ namespace live.server {
 			object json = new haxe.format.JsonParser(pjText).doParse();
 			int _g = 0;
 			Array<object> _g1 = ((Array<object>) (Array<object>.__hx_cast<object>(((Array) (Reflect.field(json, "resources"))))) );
+			// resNames is filled for every resource before the walk below, so that a collision
+			// target listed after its object is found.
+			while (_g < _g1.length) {
+				object res0 = ((object) (_g1[_g]) );
+				_g = (_g + 1);
+				// Example: ".../obj_player.yy" becomes "obj_player".
+				((haxe.ds.StringMap<string>) (haxe.ds.StringMap<object>.__hx_cast<string>(((haxe.ds.StringMap) (live.server.GmlLiveData.resNames))))) .@set(Runtime.toString(Reflect.field(res0, "Key")), live.server.GmlLiveData.rxFileName.replace(Runtime.toString(Reflect.field(Reflect.field(res0, "Value"), "resourcePath")), "$1"));
+			}
+			
+			_g = 0;
 			while (_g < _g1.length) {
 				object res = ((object) (_g1[_g]) );
 				_g = (_g + 1);
 				object val = Reflect.field(res, "Value");
 				string path1 = Runtime.toString(Reflect.field(val, "resourcePath"));
-				// Example: ".../obj_player.yy" becomes "obj_player".
-				string name = live.server.GmlLiveData.rxFileName.replace(path1, "$1");
-				((haxe.ds.StringMap<string>) (haxe.ds.StringMap<object>.__hx_cast<string>(((haxe.ds.StringMap) (live.server.GmlLiveData.resNames))))) .@set(Runtime.toString(Reflect.field(res, "Key")), name);
+				string name = default(string);
 				{
 					string _g2 = Runtime.toString(Reflect.field(val, "resourceType"));
 					switch (_g2) {
@@ -651,9 +675,7 @@ namespace live.server {
 											string path3 = haxe.io.Path.join(new Array<string>(new string[]{objDir,( "Collision_" + Std.@string(Reflect.field(evObj, "collisionObjectId")) + ".gml" )}));
 											string fmt = ( ( ( ( ( "gml_Object_" + name ) + "_Collision_" ) + StringTools.replace(Runtime.toString(Reflect.field(evObj, "collisionObjectId")), "-", "_") ) ) );
 											// The display name uses the target's resource name
-											// from resNames. That map is filled while resources
-											// are walked, so a target listed after this object may
-											// not be in it yet.
+											// from resNames.
 											string name1 = ( ( ( name + ":Collision_" ) + Runtime.toString(((haxe.ds.StringMap<string>) (haxe.ds.StringMap<object>.__hx_cast<string>(((haxe.ds.StringMap) (live.server.GmlLiveData.resNames))))) .@get(Runtime.toString(Reflect.field(evObj, "collisionObjectId"))).toDynamic()) ) );
 											try {
 												live.server.GmlLiveData.scan(name1, path3, sys.io.File.getContent(path3), fmt, default(live.server.YyEventRef), default(string));

@@ -1,4 +1,5 @@
 #macro GRAVITY 0.5
+#macro Release:GRAVITY 0.25
 enum State { idle, walk = 5, jump }
 globalvar score_total;
 
