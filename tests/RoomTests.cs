@@ -5,7 +5,11 @@ using System.IO.Compression;
 using Xunit;
 using live.server;
 
-public class RoomTests {
+public class RoomTests : IDisposable {
+	string dir;
+
+	public void Dispose() => Directory.Delete(dir, true);
+
 	static haxe.ds.StringMap<string> Req(string key = null, string value = null) {
 		var e = new haxe.ds.StringMap<string>();
 		if (key != null) e.set(key, value);
@@ -45,7 +49,7 @@ public class RoomTests {
 
 	[Fact]
 	public void Room23IsSentOncePerChange() {
-		string dir = TestData.Copy("rooms23");
+		dir = TestData.Copy("rooms23");
 		GmlLiveData.load(Path.Combine(dir, "rooms23.yyp"), null);
 		long buildDate = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() + 1000;
 		var client = new LiveClient("test", null, buildDate.ToString());
@@ -59,6 +63,7 @@ public class RoomTests {
 		Assert.Equal("inst_A", ((global::Array<object>) F(room, "instanceCreationOrderIDs"))[0]);
 		Assert.Equal("obj_test", F(At(room, "views", 0), "obj"));
 		Assert.Equal(3, Len(room, "layers"));
+		Assert.Equal(0.1, N(F(room, "physicsSettings"), "PhysicsWorldPixToMeters"));
 
 		object instLayer = At(room, "layers", 0);
 		Assert.Equal("GMRInstanceLayer", F(instLayer, "modelName"));
@@ -80,13 +85,25 @@ public class RoomTests {
 		Assert.Equal("GMRBackgroundLayer", F(bg, "modelName"));
 		Assert.Equal(4278190335, N(bg, "color"));
 		Assert.Null(F(bg, "sprite"));
+		Assert.Equal(30, N(bg, "animationFPS"));
 
 		Assert.Equal(0, Rooms(client.update(Req())).length);
 	}
 
 	[Fact]
+	public void Room23CreationCodeEditAloneResendsTheRoom() {
+		dir = TestData.Copy("rooms23");
+		GmlLiveData.load(Path.Combine(dir, "rooms23.yyp"), null);
+		var client = new LiveClient("test", null, null);
+		OneRoom(client.update(Req("rooms1", "rm_test")), "rm_test");
+		Save(Path.Combine(dir, "rooms/rm_test/RoomCreationCode.gml"), "room_speed = 30;\n", 60);
+		Assert.Equal("room_speed = 30;\n", F(OneRoom(client.update(Req()), "rm_test"), "creationCode"));
+		Assert.Equal(0, Rooms(client.update(Req())).length);
+	}
+
+	[Fact]
 	public void GmxRoomFields() {
-		string dir = TestData.Copy("roomsgmx");
+		dir = TestData.Copy("roomsgmx");
 		GmlLiveData.load(Path.Combine(dir, "roomsgmx.project.gmx"), null);
 		var client = new LiveClient("test", null, null);
 		// With no buildDate the room is sent on the poll that adds it.
@@ -134,11 +151,14 @@ public class RoomTests {
 		room = OneRoom(client.update(Req()), "rm_gmx");
 		Assert.Null(F(room, "backgroundColor"));
 		Assert.Equal(true, F(room, "enableViews"));
+		// A save that leaves the bytes as they were sends nothing.
+		Save(path, File.ReadAllText(path), 120);
+		Assert.Equal(0, Rooms(client.update(Req())).length);
 	}
 
 	[Fact]
 	public void Room22FieldsAndLinkedCodeFiles() {
-		string dir = TestData.Copy("rooms22");
+		dir = TestData.Copy("rooms22");
 		GmlLiveData.load(Path.Combine(dir, "rooms22.yyp"), null);
 		var client = new LiveClient("test", null, null);
 		object room = OneRoom(client.update(Req("rooms1", "rm_old")), "rm_old");

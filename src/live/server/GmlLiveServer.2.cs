@@ -177,7 +177,7 @@ namespace live.server {
 					haxe.lang.Runtime.setField(outBg, "stretch", 1985166853, ((haxe.lang.Null<bool>) (stretch) ).toDynamic());
 				}
 				
-				if (haxe.lang.Null<object>.ofDynamic<bool>(haxe.lang.Runtime.getField(bgLayer, "userdefined_animFPS", 160823991, true)).value) {
+				if (haxe.lang.Null<object>.ofDynamic<bool>(( ( this.v23[0] == true ) ? (haxe.lang.Runtime.getField(bgLayer, "userdefinedAnimFPS", 1071810842, true)) : (haxe.lang.Runtime.getField(bgLayer, "userdefined_animFPS", 160823991, true)) )).value) {
 					haxe.lang.Runtime.setField(outBg, "animationFPS", 707047237, haxe.lang.Runtime.getField(bgLayer, "animationFPS", 707047237, true));
 					haxe.lang.Runtime.toString(haxe.lang.Runtime.setField(outBg, "animationSpeedType", 900560445, ((object) (haxe.lang.Runtime.toString(haxe.lang.Runtime.getField(bgLayer, "animationSpeedType", 900560445, true))) )));
 				}

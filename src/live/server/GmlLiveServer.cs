@@ -13,7 +13,8 @@ namespace live.server {
 		
 		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
 			global::EReg v = ( (__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ( (global::EReg) ((object) (__fn_float1) ) ) : ((global::EReg) (__fn_dyn1) ) );
-			string fname = v.matched(1);
+			// 2.3 names the file from the project folder; update2 reads it by name from the room folder.
+			string fname = ( ( global::live.server.GmlParser.defaultVersion == global::api.ApiVersion.v23 ) ? global::haxe.io.Path.withoutDirectory(v.matched(1)) : v.matched(1) );
 			{
 				try {
 					// Any failure while resolving, reading or hashing the file is caught below. It

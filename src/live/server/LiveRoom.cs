@@ -159,13 +159,13 @@ namespace live.server
 					// time is recorded before the hash comparison, so a save that only touched the
 					// file is not read again on the next poll.
 					this.time = time;
-					// Contents that are byte-identical to the last build are not resent. Here the
-					// hash is only compared and is not stored.
+					// Contents that are byte-identical to the last build are not resent.
 					if (( crc == this.hash ))
 					{
 						return default(object);
 					}
 					
+					this.hash = crc;
 					gmxd = filed.toString();
 				}
 				
@@ -863,7 +863,7 @@ namespace live.server
 					object physicsSettings = global::haxe.lang.Runtime.getField(json, "physicsSettings", 618729674, true);
 					double gravityX = global::haxe.lang.Runtime.getField_f(physicsSettings, "PhysicsWorldGravityX", 1439980949, true);
 					double gravityY = global::haxe.lang.Runtime.getField_f(physicsSettings, "PhysicsWorldGravityY", 1439980950, true);
-					double pixToMeters = global::haxe.lang.Runtime.getField_f(physicsSettings, "PhysicsWorldPixToMeters", 1922203577, true);
+					double pixToMeters = ( (isV23[0]) ? (global::haxe.lang.Runtime.getField_f(physicsSettings, "PhysicsWorldPixToMetres", 1922847155, true)) : (global::haxe.lang.Runtime.getField_f(physicsSettings, "PhysicsWorldPixToMeters", 1922203577, true)) );
 					object newPhysicsSettings = new global::haxe.lang.DynamicObject(new int[]{}, new object[]{}, new int[]{1439980949, 1439980950, 1922203577}, new double[]{gravityX, gravityY, pixToMeters});
 					global::haxe.lang.Runtime.setField(parent, "physicsSettings", 618729674, newPhysicsSettings);
 				}

@@ -27,7 +27,7 @@ namespace haxe.lang
 			"Width", "shaders", "sprites", "hasCreationCode", "longen", "properties", "propertyId", "xport", "buildDate", "substring",
 			"incFilesUpd", "xview", "pointPathMap", "animCurvesUpd", "SerialiseHeight", "spriteList", "rooms", "clearDisplayBuffer",
 			"enums", "tilesetId", "PhysicsWorldPixToMeters", "PhysicsWorld", "headPosition", "event", "yport", "stretch", "creationCode",
-			"enumnames", "yview", "viewSettings", "version", "TileCompressedData", "def", "len",
+			"enumnames", "yview", "viewSettings", "version", "TileCompressedData", "PhysicsWorldPixToMetres", "userdefinedAnimFPS", "def", "len",
 		};
 
 		static FieldLookup()
