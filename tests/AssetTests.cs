@@ -85,14 +85,17 @@ public class AssetTests : IDisposable {
 
 	/// <summary>
 	/// The name goes into the path twice (sprites/N/N.yy), so "../x" still lands inside the
-	/// project (x.yy at its root); "../../x" leaves it.
+	/// project (x.yy at its root); "../../x" leaves it, as does a sibling folder whose name starts
+	/// with the project's.
 	/// </summary>
 	[Fact]
 	public void NameOutsideTheProjectIsLoggedAndNotTracked() {
-		string log = Capture(() => Update("sprites1", "../../x"));
+		string sibling = "../../" + Path.GetFileName(dir) + "_other/secret.txt";
+		string log = Capture(() => Update("sprites1", "../../x", "incFiles1", sibling));
 		Assert.Contains("Error creating \"../../x\"", log);
-		Assert.Contains("outside of project", log);
+		Assert.Contains("outside of project directory - \"datafiles/" + sibling, log);
 		Assert.Equal(0, client.spriteList.length);
+		Assert.Equal(0, client.includedFileList.length);
 	}
 
 	[Fact]
@@ -201,5 +204,25 @@ public class AssetTests : IDisposable {
 		Assert.Equal(8, p.GetProperty("precision").GetInt32());
 		Assert.Equal(64.0, p.GetProperty("points")[1].GetProperty("x").GetDouble());
 		Assert.Equal(25.0, p.GetProperty("points")[1].GetProperty("speed").GetDouble());
+	}
+
+	/// <summary>
+	/// A .sprite.gmx cut short (as while it is saved) does not parse and is not sent; whole
+	/// again, it is sent once.
+	/// </summary>
+	[Fact]
+	public void Gms1SpriteCutShortIsNotSentUntilWhole() {
+		GmlLiveData.load(Path.Combine(dir, "gmx", "assets.project.gmx"), null);
+		client = new LiveClient("test", null, null);
+		Update("sprites1", "spr_one");
+		string path = Path.Combine(dir, "gmx/sprites/spr_one.sprite.gmx"), gmx = File.ReadAllText(path);
+		Edit(path, gmx.Substring(0, gmx.IndexOf("<frames>")));
+		string log = Capture(() => Assert.Equal(0, Update().GetProperty("sprites").GetArrayLength()));
+		Assert.Contains("Couldn't parse " + path + ": Element <sprite> is not closed.", log);
+		// Whole again, with a later time than the cut-short save:
+		File.WriteAllText(path, gmx);
+		File.SetLastWriteTimeUtc(path, DateTime.UtcNow.AddMinutes(2));
+		Assert.Equal(1, Update().GetProperty("sprites")[0].GetProperty("frames").GetArrayLength());
+		Assert.Equal(0, Update().GetProperty("sprites").GetArrayLength());
 	}
 }

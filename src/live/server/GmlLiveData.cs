@@ -886,8 +886,8 @@ namespace live.server {
 				
 			}
 			
-			// The trailing slash is added before normalizing, so the prefix ends in a separator.
-			live.server.GmlLiveData.projectDirNormPrefix = haxe.io.Path.normalize(( live.server.GmlLiveData.projectDir + "/" ));
+			// normalize drops a trailing slash, so it is added after and the prefix ends in a separator.
+			live.server.GmlLiveData.projectDirNormPrefix = haxe.io.Path.addTrailingSlash(haxe.io.Path.normalize(live.server.GmlLiveData.projectDir));
 			// Collects every #macro in queued code before any scan runs, so scans see macros
 			// defined in files queued later. The optional "\w+:" prefix is a config tag and is
 			// dropped; group 1 is the name, group 2 the value, and a trailing backslash before a

@@ -175,6 +175,7 @@ namespace sf.gml {
 		
 		/// <summary>
 		/// Reads one element; the reader is just past its "&lt;" and ends up past its end tag.
+		/// Throws when the text ends before that end tag.
 		/// </summary>
 		static sf.gml.SfGmx readElement(sf.io.StringReader q) {
 			int start = q.pos;
@@ -191,7 +192,7 @@ namespace sf.gml {
 				
 				int c = q.read();
 				if (c == -1) {
-					return el;
+					break;
 				}
 				
 				if (c == 47) {
@@ -257,7 +258,8 @@ namespace sf.gml {
 				int c = q.peek();
 				if (c == 47) {
 					sf.gml.SfGmx.skipPast(q, ">");
-					break;
+					el.text = sb.ToString();
+					return el;
 				}
 				
 				if (c == 33) {
@@ -285,8 +287,7 @@ namespace sf.gml {
 				
 			}
 			
-			el.text = sb.ToString();
-			return el;
+			throw ((global::System.Exception) (global::haxe.Exception.thrown(( ( "Element <" + el.name ) + "> is not closed." ))) );
 		}
 		
 		
