@@ -152,8 +152,14 @@ public class RoomTests : IDisposable {
 		Assert.Null(F(room, "backgroundColor"));
 		Assert.Equal(true, F(room, "enableViews"));
 		// A save that leaves the bytes as they were sends nothing.
-		Save(path, File.ReadAllText(path), 120);
+		string text = File.ReadAllText(path);
+		Save(path, text, 120);
 		Assert.Equal(0, Rooms(client.update(Req())).length);
+		// Cut short (as while it is saved), it is not sent; whole again, it is.
+		Save(path, text.Substring(0, text.IndexOf("</instances>")), 180);
+		Assert.Equal(0, Rooms(client.update(Req())).length);
+		Save(path, text.Replace("<speed>30", "<speed>60"), 240);
+		Assert.Equal(60, N(OneRoom(client.update(Req()), "rm_gmx"), "speed"));
 	}
 
 	[Fact]

@@ -105,6 +105,12 @@ namespace live.server
 		}
 		
 		
+		public override object readGmx(string text)
+		{
+			return global::sf.gml.SfGmx.parse(text);
+		}
+		
+		
 		public virtual object update1(string gmxd)
 		{
 			unchecked
@@ -169,7 +175,13 @@ namespace live.server
 					gmxd = filed.toString();
 				}
 				
-				global::sf.gml.SfGmx gmx = global::sf.gml.SfGmx.parse(gmxd);
+				// parse reports a room that doesn't parse (as one cut short while it is saved).
+				global::sf.gml.SfGmx gmx = ((global::sf.gml.SfGmx) (this.parse(gmxd)) );
+				if (( gmx == default(global::sf.gml.SfGmx) ))
+				{
+					return default(object);
+				}
+				
 				string name = this.name;
 				global::haxe.lang.Null<int> width = gmx.findInt("width");
 				global::haxe.lang.Null<int> height = gmx.findInt("height");
