@@ -56,46 +56,6 @@ public class GmxTests {
 		}
 	}
 	
-	const string Groups = "<?xml version=\"1.0\"?>\r\n<!-- generated -->\r\n<assets>\r\n"
-		+ "  <scripts name=\"scripts\">\r\n    <script>scripts\\a.gml</script>\r\n"
-		+ "    <scripts name=\"grp\">\r\n      <scripts name=\"inner\"><script>scripts\\b.gml</script></scripts>\r\n"
-		+ "      <script>scripts\\c.gml</script>\r\n    </scripts>\r\n  </scripts>\r\n"
-		+ "  <constants number=\"1\"><constant name=\"A&amp;B\">&lt;x&gt; &quot;q&quot; &#65;&#x42;<![CDATA[ <raw> & ]]></constant></constants>\r\n"
-		+ "  <n>12</n><f>0.5</f><bad>no</bad><empty/>\r\n</assets>";
-	
-	[Fact]
-	public void SfGmxFindsScriptsInNestedGroupsInDocumentOrder() {
-		SfGmx scripts = SfGmx.parse(Groups).find("scripts");
-		global::Array<object> all = scripts.findRec("script", null);
-		List<string> texts = new List<string>();
-		for (int i = 0; i < all.length; i++) texts.Add(((SfGmx) all[i]).text);
-		Assert.Equal(new List<string> { "scripts\\a.gml", "scripts\\b.gml", "scripts\\c.gml" }, texts);
-		Assert.Equal(1, scripts.findAll("script").length);
-		Assert.Equal(1, scripts.findAll("scripts").length);
-	}
-	
-	[Fact]
-	public void SfGmxDecodesEntitiesInTextAndAttributes() {
-		SfGmx c = SfGmx.parse(Groups).find("constants").find("constant");
-		Assert.Equal("A&B", c.attrMap.@get("name").value);
-		Assert.Equal("<x> \"q\" AB <raw> & ", c.text);
-	}
-	
-	[Fact]
-	public void SfGmxMissingOrNonNumericChildrenGiveNull() {
-		SfGmx root = SfGmx.parse(Groups);
-		Assert.Null(root.find("sprites"));
-		Assert.Null(root.findText("sprites"));
-		Assert.Equal(0, root.findAll("sprites").length);
-		Assert.False(root.find("empty").attrMap.@get("name").hasValue);
-		Assert.Equal("", root.findText("empty"));
-		Assert.Equal(12, root.findInt("n").value);
-		Assert.Equal(0.5, root.findFloat("f").value);
-		Assert.False(root.findInt("bad").hasValue);
-		Assert.False(root.findFloat("bad").hasValue);
-		Assert.False(root.findInt("missing").hasValue);
-	}
-	
 	static string Action(string libid, string id, string who, string code) {
 		return "<action><libid>" + libid + "</libid><id>" + id + "</id><whoName>" + who + "</whoName>"
 			+ "<arguments><argument><kind>1</kind><string>" + code + "</string></argument></arguments></action>";

@@ -122,8 +122,6 @@ namespace live.server
 				this.frames.push(global::haxe.io.Path.join(new global::Array<string>(new string[]{dir, ( global::haxe.lang.Runtime.toString(frameName) + ".png" )})));
 			}
 			
-			object data = new global::haxe.lang.DynamicObject(new int[]{}, new object[]{}, new int[]{}, new double[]{});
-			global::haxe.lang.Runtime.setField(data, "name", 1224700491, this.name);
 			object sequence = global::Reflect.field(json, "sequence");
 			bool v23 = ( sequence != null );
 			int kind = global::haxe.lang.Runtime.toInt(global::Reflect.field(json, ( (v23) ? "collisionKind" : "colkind" )));
@@ -133,17 +131,7 @@ namespace live.server
 				kind = 0;
 			}
 			
-			global::haxe.lang.Runtime.setField(data, "xorigin", 1225835614, ( (v23) ? global::Reflect.field(sequence, "xorigin") : global::Reflect.field(json, "xorig") ));
-			global::haxe.lang.Runtime.setField(data, "yorigin", 1923496735, ( (v23) ? global::Reflect.field(sequence, "yorigin") : global::Reflect.field(json, "yorig") ));
-			global::haxe.lang.Runtime.setField(data, "bboxMode", 2104741612, global::Reflect.field(json, ( (v23) ? "bboxMode" : "bboxmode" )));
-			global::haxe.lang.Runtime.setField(data, "bbox_left", 589090909, global::Reflect.field(json, "bbox_left"));
-			global::haxe.lang.Runtime.setField(data, "bbox_top", 157121279, global::Reflect.field(json, "bbox_top"));
-			global::haxe.lang.Runtime.setField(data, "bbox_right", 220630726, global::Reflect.field(json, "bbox_right"));
-			global::haxe.lang.Runtime.setField(data, "bbox_bottom", 199815361, global::Reflect.field(json, "bbox_bottom"));
-			global::haxe.lang.Runtime.setField(data, "collisionKind", 658495206, kind);
-			global::haxe.lang.Runtime.setField(data, "collisionTolerance", 1118361147, global::Reflect.field(json, ( (v23) ? "collisionTolerance" : "coltolerance" )));
-			global::haxe.lang.Runtime.setField(data, "sepmasks", 1690047913, sepmasks);
-			return data;
+			return this.result(( (v23) ? global::Reflect.field(sequence, "xorigin") : global::Reflect.field(json, "xorig") ), ( (v23) ? global::Reflect.field(sequence, "yorigin") : global::Reflect.field(json, "yorig") ), global::Reflect.field(json, ( (v23) ? "bboxMode" : "bboxmode" )), global::Reflect.field(json, "bbox_left"), global::Reflect.field(json, "bbox_top"), global::Reflect.field(json, "bbox_right"), global::Reflect.field(json, "bbox_bottom"), kind, global::Reflect.field(json, ( (v23) ? "collisionTolerance" : "coltolerance" )), sepmasks);
 		}
 		
 		
@@ -169,18 +157,24 @@ namespace live.server
 				
 			}
 			
+			return this.result(gmx.findInt("xorig").toDynamic(), gmx.findInt("yorigin").toDynamic(), gmx.findInt("bboxmode").toDynamic(), gmx.findInt("bbox_left").toDynamic(), gmx.findInt("bbox_top").toDynamic(), gmx.findInt("bbox_right").toDynamic(), gmx.findInt("bbox_bottom").toDynamic(), gmx.findInt("colkind").toDynamic(), gmx.findInt("coltolerance").toDynamic(), ( gmx.findText("sepmasks") != null && gmx.findText("sepmasks") != "0" ));
+		}
+		
+		
+		public virtual object result(object xorigin, object yorigin, object bboxMode, object bboxLeft, object bboxTop, object bboxRight, object bboxBottom, object collisionKind, object collisionTolerance, bool sepmasks)
+		{
 			object data = new global::haxe.lang.DynamicObject(new int[]{}, new object[]{}, new int[]{}, new double[]{});
 			global::haxe.lang.Runtime.setField(data, "name", 1224700491, this.name);
-			global::haxe.lang.Runtime.setField(data, "xorigin", 1225835614, gmx.findInt("xorig").toDynamic());
-			global::haxe.lang.Runtime.setField(data, "yorigin", 1923496735, gmx.findInt("yorigin").toDynamic());
-			global::haxe.lang.Runtime.setField(data, "bboxMode", 2104741612, gmx.findInt("bboxmode").toDynamic());
-			global::haxe.lang.Runtime.setField(data, "bbox_left", 589090909, gmx.findInt("bbox_left").toDynamic());
-			global::haxe.lang.Runtime.setField(data, "bbox_top", 157121279, gmx.findInt("bbox_top").toDynamic());
-			global::haxe.lang.Runtime.setField(data, "bbox_right", 220630726, gmx.findInt("bbox_right").toDynamic());
-			global::haxe.lang.Runtime.setField(data, "bbox_bottom", 199815361, gmx.findInt("bbox_bottom").toDynamic());
-			global::haxe.lang.Runtime.setField(data, "collisionKind", 658495206, gmx.findInt("colkind").toDynamic());
-			global::haxe.lang.Runtime.setField(data, "collisionTolerance", 1118361147, gmx.findInt("coltolerance").toDynamic());
-			global::haxe.lang.Runtime.setField(data, "sepmasks", 1690047913, ( gmx.findText("sepmasks") != null && gmx.findText("sepmasks") != "0" ));
+			global::haxe.lang.Runtime.setField(data, "xorigin", 1225835614, xorigin);
+			global::haxe.lang.Runtime.setField(data, "yorigin", 1923496735, yorigin);
+			global::haxe.lang.Runtime.setField(data, "bboxMode", 2104741612, bboxMode);
+			global::haxe.lang.Runtime.setField(data, "bbox_left", 589090909, bboxLeft);
+			global::haxe.lang.Runtime.setField(data, "bbox_top", 157121279, bboxTop);
+			global::haxe.lang.Runtime.setField(data, "bbox_right", 220630726, bboxRight);
+			global::haxe.lang.Runtime.setField(data, "bbox_bottom", 199815361, bboxBottom);
+			global::haxe.lang.Runtime.setField(data, "collisionKind", 658495206, collisionKind);
+			global::haxe.lang.Runtime.setField(data, "collisionTolerance", 1118361147, collisionTolerance);
+			global::haxe.lang.Runtime.setField(data, "sepmasks", 1690047913, sepmasks);
 			return data;
 		}
 		
