@@ -270,13 +270,10 @@ namespace live.server {
 						if (( this.savePhysics && ( ! (global::Reflect.hasField(((object) (this.phyData[0]) ), ((string) (objectName) ))) ) )) {
 							object physics = ((object) (new haxe.lang.DynamicObject(new int[]{}, new object[]{}, new int[]{}, new double[]{})) );
 							object obj = this.getObject.__hx_invoke1_o(((double) (0) ), objectRef);
-							// If physicsObject is true, the flag is set to false on the fetched
-							// object and an empty settings record is stored. Only when it is false
-							// are the physics* fields copied. Because getObject's result is
-							// modified in place, this choice affects anything else that reads that
-							// object.
-							if (haxe.lang.Runtime.toBool(haxe.lang.Runtime.getField(obj, "physicsObject", 537819878, true))) {
-								haxe.lang.Runtime.toBool(haxe.lang.Runtime.setField(obj, "physicsObject", 537819878, ((object) (false) )));
+							// An object without physics gets a record of just physicsObject = false.
+							// Only a physics object has its physics* fields copied.
+							if ( ! (haxe.lang.Runtime.toBool(haxe.lang.Runtime.getField(obj, "physicsObject", 537819878, true))) ) {
+								haxe.lang.Runtime.toBool(haxe.lang.Runtime.setField(physics, "physicsObject", 537819878, ((object) (false) )));
 							}
 							else {
 								int fieldIndex = 0;

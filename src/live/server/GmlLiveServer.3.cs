@@ -540,6 +540,7 @@ namespace live.server
 				{
 					global::System.Console.WriteLine((object)haxe.lang.Runtime.concat("Couldn't find any GMS2 project files in ", project));
 					new global::cs.io.NativeInput(global::System.Console.OpenStandardInput()).readByte();
+					return;
 				}
 				else
 				{
@@ -679,6 +680,13 @@ namespace live.server
 						haxe.NativeStackTrace.exception = ex;
 						object caught = haxe.Exception.caught(ex).unwrap();
 						global::System.Console.WriteLine((object)haxe.lang.Runtime.concat("Failed to respond: ", Std.@string(caught)));
+						try
+						{
+							connection.close();
+						}
+						catch (global::System.Exception)
+						{
+						}
 					}
 				}
 				Date nowDate = new Date(global::System.DateTime.Now);
