@@ -111,12 +111,12 @@ namespace live.server
 		}
 		
 		
-		public virtual object update1(string gmxd)
+		public virtual object update1(string fileText)
 		{
 			unchecked
 			{
 				double time = default(double);
-				if (( gmxd == default(string) ))
+				if (( fileText == default(string) ))
 				{
 					time = 0.0;
 					try
@@ -149,10 +149,10 @@ namespace live.server
 						return default(object);
 					}
 					
-					global::haxe.io.Bytes filed = default(global::haxe.io.Bytes);
+					global::haxe.io.Bytes fileBytes = default(global::haxe.io.Bytes);
 					try
 					{
-						filed = global::sys.io.File.getBytes(this.path);
+						fileBytes = global::sys.io.File.getBytes(this.path);
 					}
 					catch (global::System.Exception e)
 					{
@@ -161,7 +161,7 @@ namespace live.server
 						return default(object);
 					}
 					
-					int crc = global::haxe.crypto.Crc32.make(filed);
+					int crc = global::haxe.crypto.Crc32.make(fileBytes);
 					// time is recorded before the hash comparison, so a save that only touched the
 					// file is not read again on the next poll.
 					this.time = time;
@@ -172,11 +172,11 @@ namespace live.server
 					}
 					
 					this.hash = crc;
-					gmxd = filed.toString();
+					fileText = fileBytes.toString();
 				}
 				
 				// parse reports a room that doesn't parse (as one cut short while it is saved).
-				global::sf.gml.SfGmx gmx = ((global::sf.gml.SfGmx) (this.parse(gmxd)) );
+				global::sf.gml.SfGmx gmx = ((global::sf.gml.SfGmx) (this.parse(fileText)) );
 				if (( gmx == default(global::sf.gml.SfGmx) ))
 				{
 					return default(object);
@@ -212,17 +212,17 @@ namespace live.server
 					global::Array<object> backgroundsNodes = gmx.findAll("backgrounds");
 					while (( bgsIndex < backgroundsNodes.length ))
 					{
-						global::sf.gml.SfGmx f = ((global::sf.gml.SfGmx) (backgroundsNodes[bgsIndex]) );
+						global::sf.gml.SfGmx backgroundsNode = ((global::sf.gml.SfGmx) (backgroundsNodes[bgsIndex]) );
 						bgsIndex = ( bgsIndex + 1 );
 						{
 							int bgIndex = 0;
-							global::Array<object> background = f.findAll("background");
-							while (( bgIndex < background.length ))
+							global::Array<object> backgroundNodes = backgroundsNode.findAll("background");
+							while (( bgIndex < backgroundNodes.length ))
 							{
-								global::sf.gml.SfGmx b = ((global::sf.gml.SfGmx) (background[bgIndex]) );
+								global::sf.gml.SfGmx backgroundNode = ((global::sf.gml.SfGmx) (backgroundNodes[bgIndex]) );
 								bgIndex = ( bgIndex + 1 );
-								global::haxe.ds.StringMap<string> attrs = global::haxe.ds.StringMap<object>.__hx_cast<string>(((global::haxe.ds.StringMap) (((object) (b.attrMap)) )));
-								object background1 = new global::haxe.lang.DynamicObject(new int[]{}, new object[]{}, new int[]{}, new double[]{});
+								global::haxe.ds.StringMap<string> attrs = global::haxe.ds.StringMap<object>.__hx_cast<string>(((global::haxe.ds.StringMap) (((object) (backgroundNode.attrMap)) )));
+								object background = new global::haxe.lang.DynamicObject(new int[]{}, new object[]{}, new int[]{}, new double[]{});
 								// Attribute flags are parsed as integers and count as true unless
 								// they equal 0.
 								bool visible = ( ! (global::haxe.lang.Runtime.eq(global::Std.parseInt(global::haxe.lang.Runtime.toString(attrs.get("visible").toDynamic())).toDynamic(), 0)) );
@@ -231,31 +231,31 @@ namespace live.server
 								// has to apply the same defaults for any key that is missing.
 								if (visible)
 								{
-									global::haxe.lang.Runtime.setField(background1, "visible", 589592690, visible);
+									global::haxe.lang.Runtime.setField(background, "visible", 589592690, visible);
 								}
 								
 								bool foreground = ( ! (global::haxe.lang.Runtime.eq(global::Std.parseInt(global::haxe.lang.Runtime.toString(attrs.get("foreground").toDynamic())).toDynamic(), 0)) );
 								if (foreground)
 								{
-									global::haxe.lang.Runtime.setField(background1, "foreground", 284104899, foreground);
+									global::haxe.lang.Runtime.setField(background, "foreground", 284104899, foreground);
 								}
 								
 								string background_bg = global::haxe.lang.Runtime.toString(attrs.get("name").toDynamic());
 								if (( background_bg != "" ))
 								{
-									global::haxe.lang.Runtime.setField(background1, "background", 639472622, background_bg);
+									global::haxe.lang.Runtime.setField(background, "background", 639472622, background_bg);
 								}
 								
 								double bg_x = global::Std.parseFloat(global::haxe.lang.Runtime.toString(attrs.get("x").toDynamic()));
 								if (( bg_x != 0.0 ))
 								{
-									global::haxe.lang.Runtime.setField(background1, "x", 120, bg_x);
+									global::haxe.lang.Runtime.setField(background, "x", 120, bg_x);
 								}
 								
 								double bg_y = global::Std.parseFloat(global::haxe.lang.Runtime.toString(attrs.get("y").toDynamic()));
 								if (( bg_y != 0.0 ))
 								{
-									global::haxe.lang.Runtime.setField(background1, "y", 121, bg_y);
+									global::haxe.lang.Runtime.setField(background, "y", 121, bg_y);
 								}
 								
 								bool ht = ( ! (global::haxe.lang.Runtime.eq(global::Std.parseInt(global::haxe.lang.Runtime.toString(attrs.get("htiled").toDynamic())).toDynamic(), 0)) );
@@ -264,34 +264,34 @@ namespace live.server
 								// tiled.
 								if (! (ht))
 								{
-									global::haxe.lang.Runtime.setField(background1, "htiled", 626164750, ht);
+									global::haxe.lang.Runtime.setField(background, "htiled", 626164750, ht);
 								}
 								
 								bool vt = ( ! (global::haxe.lang.Runtime.eq(global::Std.parseInt(global::haxe.lang.Runtime.toString(attrs.get("vtiled").toDynamic())).toDynamic(), 0)) );
 								if (! (vt))
 								{
-									global::haxe.lang.Runtime.setField(background1, "vtiled", 1045532992, vt);
+									global::haxe.lang.Runtime.setField(background, "vtiled", 1045532992, vt);
 								}
 								
 								double hs = global::Std.parseFloat(global::haxe.lang.Runtime.toString(attrs.get("hspeed").toDynamic()));
 								if (( hs != 0.0 ))
 								{
-									global::haxe.lang.Runtime.setField(background1, "hspeed", 377953823, hs);
+									global::haxe.lang.Runtime.setField(background, "hspeed", 377953823, hs);
 								}
 								
 								double vs = global::Std.parseFloat(global::haxe.lang.Runtime.toString(attrs.get("vspeed").toDynamic()));
 								if (( vs != 0.0 ))
 								{
-									global::haxe.lang.Runtime.setField(background1, "vspeed", 797322065, vs);
+									global::haxe.lang.Runtime.setField(background, "vspeed", 797322065, vs);
 								}
 								
 								bool stretch = ( ! (global::haxe.lang.Runtime.eq(global::Std.parseInt(global::haxe.lang.Runtime.toString(attrs.get("stretch").toDynamic())).toDynamic(), 0)) );
 								if (stretch)
 								{
-									global::haxe.lang.Runtime.setField(background1, "stretch", 1985166853, stretch);
+									global::haxe.lang.Runtime.setField(background, "stretch", 1985166853, stretch);
 								}
 								
-								((global::Array<object>) (global::Array<object>.__hx_cast<object>((((global::Array) (global::haxe.lang.Runtime.getField(room, "backgrounds", 868474053, true)) )))) ).push(background1);
+								((global::Array<object>) (global::Array<object>.__hx_cast<object>((((global::Array) (global::haxe.lang.Runtime.getField(room, "backgrounds", 868474053, true)) )))) ).push(background);
 							}
 						}
 					}
@@ -302,16 +302,16 @@ namespace live.server
 					global::Array<object> viewsNodes = gmx.findAll("views");
 					while (( viewsIndex < viewsNodes.length ))
 					{
-						global::sf.gml.SfGmx f1 = ((global::sf.gml.SfGmx) (viewsNodes[viewsIndex]) );
+						global::sf.gml.SfGmx viewsNode = ((global::sf.gml.SfGmx) (viewsNodes[viewsIndex]) );
 						viewsIndex = ( viewsIndex + 1 );
 						{
 							int viewIndex = 0;
-							global::Array<object> views = f1.findAll("view");
+							global::Array<object> views = viewsNode.findAll("view");
 							while (( viewIndex < views.length ))
 							{
-								global::sf.gml.SfGmx p = ((global::sf.gml.SfGmx) (views[viewIndex]) );
+								global::sf.gml.SfGmx viewNode = ((global::sf.gml.SfGmx) (views[viewIndex]) );
 								viewIndex = ( viewIndex + 1 );
-								global::haxe.ds.StringMap<string> attrs = global::haxe.ds.StringMap<object>.__hx_cast<string>(((global::haxe.ds.StringMap) (((object) (p.attrMap)) )));
+								global::haxe.ds.StringMap<string> attrs = global::haxe.ds.StringMap<object>.__hx_cast<string>(((global::haxe.ds.StringMap) (((object) (viewNode.attrMap)) )));
 								object view = new global::haxe.lang.DynamicObject(new int[]{}, new object[]{}, new int[]{}, new double[]{});
 								// View visibility is a text comparison with "0", so a missing or
 								// non-numeric attribute counts as visible.
@@ -418,16 +418,16 @@ namespace live.server
 					global::Array<object> tilesNodes = gmx.findAll("tiles");
 					while (( tilesIndex < tilesNodes.length ))
 					{
-						global::sf.gml.SfGmx p1 = ((global::sf.gml.SfGmx) (tilesNodes[tilesIndex]) );
+						global::sf.gml.SfGmx tilesNode = ((global::sf.gml.SfGmx) (tilesNodes[tilesIndex]) );
 						tilesIndex = ( tilesIndex + 1 );
 						{
 							int tileIndex = 0;
-							global::Array<object> tileNodes = p1.findAll("tile");
+							global::Array<object> tileNodes = tilesNode.findAll("tile");
 							while (( tileIndex < tileNodes.length ))
 							{
-								global::sf.gml.SfGmx it = ((global::sf.gml.SfGmx) (tileNodes[tileIndex]) );
+								global::sf.gml.SfGmx tileNode = ((global::sf.gml.SfGmx) (tileNodes[tileIndex]) );
 								tileIndex = ( tileIndex + 1 );
-								global::haxe.ds.StringMap<string> attrs = global::haxe.ds.StringMap<object>.__hx_cast<string>(((global::haxe.ds.StringMap) (((object) (it.attrMap)) )));
+								global::haxe.ds.StringMap<string> attrs = global::haxe.ds.StringMap<object>.__hx_cast<string>(((global::haxe.ds.StringMap) (((object) (tileNode.attrMap)) )));
 								string tile_name = global::haxe.lang.Runtime.toString(attrs.get("name").toDynamic());
 								string tile_bg = global::haxe.lang.Runtime.toString(attrs.get("bgName").toDynamic());
 								double tile_x = global::Std.parseFloat(global::haxe.lang.Runtime.toString(attrs.get("x").toDynamic()));
@@ -457,16 +457,16 @@ namespace live.server
 					global::Array<object> instancesNodes = gmx.findAll("instances");
 					while (( instancesIndex < instancesNodes.length ))
 					{
-						global::sf.gml.SfGmx p2 = ((global::sf.gml.SfGmx) (instancesNodes[instancesIndex]) );
+						global::sf.gml.SfGmx instancesNode = ((global::sf.gml.SfGmx) (instancesNodes[instancesIndex]) );
 						instancesIndex = ( instancesIndex + 1 );
 						{
 							int instanceIndex = 0;
-							global::Array<object> instanceNodes = p2.findAll("instance");
+							global::Array<object> instanceNodes = instancesNode.findAll("instance");
 							while (( instanceIndex < instanceNodes.length ))
 							{
-								global::sf.gml.SfGmx it1 = ((global::sf.gml.SfGmx) (instanceNodes[instanceIndex]) );
+								global::sf.gml.SfGmx instanceNode = ((global::sf.gml.SfGmx) (instanceNodes[instanceIndex]) );
 								instanceIndex = ( instanceIndex + 1 );
-								global::haxe.ds.StringMap<string> attrs = global::haxe.ds.StringMap<object>.__hx_cast<string>(((global::haxe.ds.StringMap) (((object) (it1.attrMap)) )));
+								global::haxe.ds.StringMap<string> attrs = global::haxe.ds.StringMap<object>.__hx_cast<string>(((global::haxe.ds.StringMap) (((object) (instanceNode.attrMap)) )));
 								string inst_name = global::haxe.lang.Runtime.toString(attrs.get("name").toDynamic());
 								string obj_name = global::haxe.lang.Runtime.toString(attrs.get("objName").toDynamic());
 								double inst_x = global::Std.parseFloat(global::haxe.lang.Runtime.toString(attrs.get("x").toDynamic()));
