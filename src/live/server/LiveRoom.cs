@@ -519,18 +519,18 @@ namespace live.server
 		}
 		
 		
-		public virtual object update2(string str1)
+		public virtual object update2(string fileText)
 		{
 			unchecked
 			{
-				// A null str1 means the file is read and checked for changes here. Text that is
-				// passed in skips the timestamp and hash checks, and it never updates time or
+				// A null fileText means the file is read and checked for changes here. Text that
+				// is passed in skips the timestamp and hash checks, and it never updates time or
 				// hash.
-				bool firstRun = ( str1 == default(string) );
+				bool check = ( fileText == default(string) );
 				global::haxe.crypto.Crc32[] crc = new global::haxe.crypto.Crc32[]{default(global::haxe.crypto.Crc32)};
 				double time = 0.0;
 				global::haxe.ds.StringMap<double> exTimes = new global::haxe.ds.StringMap<double>();
-				if (( str1 == default(string) ))
+				if (( fileText == default(string) ))
 				{
 					try
 					{
@@ -566,12 +566,12 @@ namespace live.server
 							{
 								global::Date extraMtime = ((global::Date) (global::haxe.lang.Runtime.getField(global::sys.FileSystem.stat(extraPath), "mtime", 262801146, true)) );
 								global::System.DateTime extraUtc = global::System.TimeZone.CurrentTimeZone.ToUniversalTime(extraMtime.date);
-								double thetime = ( (( extraUtc.Ticks - global::Date.epochTicks )) / 10000.0 );
+								double extraTime = ( (( extraUtc.Ticks - global::Date.epochTicks )) / 10000.0 );
 								// Fresh linked-file times are collected in exTimes so the closure
 								// can record them, which keeps an unchanged linked file from
 								// forcing a rebuild on the next poll.
-								exTimes.set(extraPath, thetime);
-								if (( thetime > global::haxe.lang.Runtime.getField_f(f, "time", 1291635725, true) ))
+								exTimes.set(extraPath, extraTime);
+								if (( extraTime > global::haxe.lang.Runtime.getField_f(f, "time", 1291635725, true) ))
 								{
 									newer = true;
 								}
@@ -586,10 +586,10 @@ namespace live.server
 						return default(object);
 					}
 					
-					global::haxe.io.Bytes filed = default(global::haxe.io.Bytes);
+					global::haxe.io.Bytes fileBytes = default(global::haxe.io.Bytes);
 					try
 					{
-						filed = global::sys.io.File.getBytes(this.path);
+						fileBytes = global::sys.io.File.getBytes(this.path);
 					}
 					catch (global::System.Exception e)
 					{
@@ -602,8 +602,8 @@ namespace live.server
 					// receives the same array and reads the result while it scans linked code
 					// files.
 					crc[0] = new global::haxe.crypto.Crc32();
-					byte[] bytes = filed.b;
-					for (int i = 0, len = filed.length; ( i < len ); ++i)
+					byte[] bytes = fileBytes.b;
+					for (int i = 0, len = fileBytes.length; ( i < len ); ++i)
 					{
 						int num = ( ( crc[0].crc ^ bytes[i] ) & 255 );
 						// Eight identical shift-and-xor rounds process one byte bit by bit, with
@@ -621,25 +621,25 @@ namespace live.server
 						crc[0].crc = ( ((int) ( ((uint) (crc[0].crc)) >> 8 )) ^ num );
 					}
 					
-					str1 = filed.toString();
+					fileText = fileBytes.toString();
 				}
 				
-				global::haxe.ds.StringMap<string> inheritances = new global::haxe.ds.StringMap<string>();
-				bool[] isCurrentVersion = new bool[]{false};
+				global::haxe.ds.StringMap<string> ccCache = new global::haxe.ds.StringMap<string>();
+				bool[] ccError = new bool[]{false};
 				// extraFiles has to be cleared before the scan and not after it, because the scan
 				// is what fills it again.
 				this.extraFiles = new global::Array<object>(new object[]{});
 				// Each creationCodeFile match is handed to the closure in the order it appears.
 				// The closure repopulates extraFiles, which was reset just above, so files no
-				// longer linked stop being watched. It can also set isCurrentVersion[0] to cancel
+				// longer linked stop being watched. It can also set ccError[0] to cancel
 				// this update.
-				global::tools.ERegTools.each(global::live.server.LiveRoom.update2_ccf, str1, new global::live.server.LiveRoom_update2_209__Fun(exTimes, crc, firstRun, isCurrentVersion, inheritances, this));
-				if (isCurrentVersion[0])
+				global::tools.ERegTools.each(global::live.server.LiveRoom.update2_ccf, fileText, new global::live.server.LiveRoom_update2_209__Fun(exTimes, crc, check, ccError, ccCache, this));
+				if (ccError[0])
 				{
 					return default(object);
 				}
 				
-				if (firstRun)
+				if (check)
 				{
 					this.time = time;
 					// The running checksum is stored inverted, so it is flipped with ^ -1 before
@@ -654,12 +654,12 @@ namespace live.server
 					this.hash = newHash;
 				}
 				
-				object json = new global::live.yy.YyJsonParser(str1).doParse();
-				global::haxe.lang.Function parseRoomCreationCode = new global::live.server.LiveRoom_update2_238__Fun(inheritances, this);
+				object json = new global::live.yy.YyJsonParser(fileText).doParse();
+				global::haxe.lang.Function readCodeFile = new global::live.server.LiveRoom_update2_238__Fun(ccCache, this);
 				// The JSON layout depends on the configured GML version. isV23 sits in a
 				// one-element array so the closures share it.
 				bool[] isV23 = new bool[]{ ( GmlParser.defaultVersion == global::api.ApiVersion.v23 ) };
-				global::haxe.lang.Function getFullObjName = new global::live.server.LiveRoom_update2_257__Fun(isV23);
+				global::haxe.lang.Function getResName = new global::live.server.LiveRoom_update2_257__Fun(isV23);
 				if (isV23[0])
 				{
 					if (( global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(json, "creationCodeFile", 398147976, true)) != "" ))
@@ -667,7 +667,7 @@ namespace live.server
 						// In the v23 layout only the file name is kept from creationCodeFile, and
 						// the directory part is dropped before lookup.
 						string codeFile = global::haxe.io.Path.withoutDirectory(global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(json, "creationCodeFile", 398147976, true)));
-						global::haxe.lang.Runtime.setField(json, "creationCode", 2019909868, global::haxe.lang.Runtime.toString(parseRoomCreationCode.__hx_invoke1_o(0.0, codeFile)));
+						global::haxe.lang.Runtime.setField(json, "creationCode", 2019909868, global::haxe.lang.Runtime.toString(readCodeFile.__hx_invoke1_o(0.0, codeFile)));
 					}
 					
 					// creationCodeFile is cleared after use because only the resolved code text is
@@ -677,7 +677,7 @@ namespace live.server
 				else
 				{
 					string codeFile = global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(json, "creationCodeFile", 398147976, true));
-					global::haxe.lang.Runtime.setField(json, "creationCode", 2019909868, global::haxe.lang.Runtime.toString(parseRoomCreationCode.__hx_invoke1_o(0.0, codeFile)));
+					global::haxe.lang.Runtime.setField(json, "creationCode", 2019909868, global::haxe.lang.Runtime.toString(readCodeFile.__hx_invoke1_o(0.0, codeFile)));
 					// An empty code result is turned into null, so the key is dropped instead of
 					// being sent as "".
 					if (( global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(json, "creationCode", 2019909868, true)) == "" ))
@@ -688,8 +688,8 @@ namespace live.server
 					global::haxe.lang.Runtime.setField(json, "creationCodeFile", 398147976, default(object));
 				}
 				
-				global::haxe.ds.StringMap<object> names = new global::haxe.ds.StringMap<object>();
-				global::haxe.lang.Function fixInstanceNames = new global::live.server.LiveRoom_update2_283__Fun(isV23, names);
+				global::haxe.ds.StringMap<object> objCache = new global::haxe.ds.StringMap<object>();
+				global::haxe.lang.Function getObject = new global::live.server.LiveRoom_update2_283__Fun(isV23, objCache);
 				bool has_physics_world = false;
 				object[] physics_data = new object[]{default(object)};
 				global::Array<string>[] instance_order = new global::Array<string>[]{global::Array<object>.__hx_cast<string>(((global::Array) (global::haxe.lang.Runtime.getField(json, "instanceCreationOrderIDs", 604581214, true)) ))};
@@ -711,49 +711,50 @@ namespace live.server
 					
 				}
 				
-				global::haxe.lang.Function fixLayerInstanceNames = new global::live.server.LiveRoom_update2_326__Fun(isV23, fixInstanceNames);
-				global::live.server.LiveRoom_update2_353__Fun layerTransform;
-				// The layer transform keeps no per-call state, so a single instance is cached and
+				global::haxe.lang.Function getPropExpr = new global::live.server.LiveRoom_update2_326__Fun(isV23, getObject);
+				global::live.server.LiveRoom_update2_353__Fun csDeflate;
+				// The compressor keeps no per-call state, so a single instance is cached and
 				// reused.
 				if (( global::live.server.LiveRoom_update2_353__Fun.__hx_current == null ))
 				{
-					layerTransform = new global::live.server.LiveRoom_update2_353__Fun();
-					global::live.server.LiveRoom_update2_353__Fun.__hx_current = layerTransform;
+					csDeflate = new global::live.server.LiveRoom_update2_353__Fun();
+					global::live.server.LiveRoom_update2_353__Fun.__hx_current = csDeflate;
 				}
 				else
 				{
-					layerTransform = global::live.server.LiveRoom_update2_353__Fun.__hx_current;
+					csDeflate = global::live.server.LiveRoom_update2_353__Fun.__hx_current;
 				}
 				
-				// The depth fixer is stored in an array so it can call itself on nested layers.
-				global::haxe.lang.Function[] fixLayerDepths = new global::haxe.lang.Function[]{default(global::haxe.lang.Function)};
-				fixLayerDepths[0] = new global::live.server.LiveRoom_update2_377__Fun(isV23, has_physics_world, fixLayerDepths, physics_data, instance_order, getFullObjName, fixLayerInstanceNames, fixInstanceNames, layerTransform, parseRoomCreationCode);
-				// Each layer is replaced in place by what fixLayerDepths returns for it.
+				// The layer processor is stored in an array so it can call itself on nested
+				// layers.
+				global::haxe.lang.Function[] procLayer = new global::haxe.lang.Function[]{default(global::haxe.lang.Function)};
+				procLayer[0] = new global::live.server.LiveRoom_update2_377__Fun(isV23, has_physics_world, procLayer, physics_data, instance_order, getResName, getPropExpr, getObject, csDeflate, readCodeFile);
+				// Each layer is replaced in place by what procLayer returns for it.
 				for (int layerIndex = 0, layerCount = ( (global::Array<object>) (global::Array<object>.__hx_cast<object>((((global::Array) (global::haxe.lang.Runtime.getField(json, "layers", 1488000386, true)) )))) ).length; ( layerIndex < layerCount ); ++layerIndex)
 				{
-					((global::Array<object>) (global::Array<object>.__hx_cast<object>((((global::Array) (global::haxe.lang.Runtime.getField(json, "layers", 1488000386, true)) )))) )[layerIndex] = fixLayerDepths[0].__hx_invoke1_o(0.0, ((global::Array<object>) (global::Array<object>.__hx_cast<object>((((global::Array) (global::haxe.lang.Runtime.getField(json, "layers", 1488000386, true)) )))) )[layerIndex]);
+					((global::Array<object>) (global::Array<object>.__hx_cast<object>((((global::Array) (global::haxe.lang.Runtime.getField(json, "layers", 1488000386, true)) )))) )[layerIndex] = procLayer[0].__hx_invoke1_o(0.0, ((global::Array<object>) (global::Array<object>.__hx_cast<object>((((global::Array) (global::haxe.lang.Runtime.getField(json, "layers", 1488000386, true)) )))) )[layerIndex]);
 				}
 				
 				object viewSettings = global::haxe.lang.Runtime.getField(json, "viewSettings", 2046744680, true);
 				object theViewSettings = new global::haxe.lang.DynamicObject(new int[]{}, new object[]{}, new int[]{}, new double[]{});
-				global::haxe.lang.Null<bool> ev = global::haxe.lang.Null<object>.ofDynamic<bool>(global::haxe.lang.Runtime.getField(viewSettings, "enableViews", 30158059, true));
+				global::haxe.lang.Null<bool> enableViews = global::haxe.lang.Null<object>.ofDynamic<bool>(global::haxe.lang.Runtime.getField(viewSettings, "enableViews", 30158059, true));
 				// A view setting is copied only when it differs from its default: enableViews
 				// false, and both clear flags true.
-				if (! (global::haxe.lang.Runtime.eq(ev.toDynamic(), false)))
+				if (! (global::haxe.lang.Runtime.eq(enableViews.toDynamic(), false)))
 				{
-					global::haxe.lang.Runtime.setField(theViewSettings, "enableViews", 30158059, ev.toDynamic());
+					global::haxe.lang.Runtime.setField(theViewSettings, "enableViews", 30158059, enableViews.toDynamic());
 				}
 				
-				global::haxe.lang.Null<bool> cv = global::haxe.lang.Null<object>.ofDynamic<bool>(global::haxe.lang.Runtime.getField(viewSettings, "clearDisplayBuffer", 1878041365, true));
-				if (! (global::haxe.lang.Runtime.eq(cv.toDynamic(), true)))
+				global::haxe.lang.Null<bool> clearDisplayBuffer = global::haxe.lang.Null<object>.ofDynamic<bool>(global::haxe.lang.Runtime.getField(viewSettings, "clearDisplayBuffer", 1878041365, true));
+				if (! (global::haxe.lang.Runtime.eq(clearDisplayBuffer.toDynamic(), true)))
 				{
-					global::haxe.lang.Runtime.setField(theViewSettings, "clearDisplayBuffer", 1878041365, cv.toDynamic());
+					global::haxe.lang.Runtime.setField(theViewSettings, "clearDisplayBuffer", 1878041365, clearDisplayBuffer.toDynamic());
 				}
 				
-				global::haxe.lang.Null<bool> cbv = global::haxe.lang.Null<object>.ofDynamic<bool>(global::haxe.lang.Runtime.getField(viewSettings, "clearViewBackground", 681336096, true));
-				if (! (global::haxe.lang.Runtime.eq(cbv.toDynamic(), true)))
+				global::haxe.lang.Null<bool> clearViewBackground = global::haxe.lang.Null<object>.ofDynamic<bool>(global::haxe.lang.Runtime.getField(viewSettings, "clearViewBackground", 681336096, true));
+				if (! (global::haxe.lang.Runtime.eq(clearViewBackground.toDynamic(), true)))
 				{
-					global::haxe.lang.Runtime.setField(theViewSettings, "clearViewBackground", 681336096, cbv.toDynamic());
+					global::haxe.lang.Runtime.setField(theViewSettings, "clearViewBackground", 681336096, clearViewBackground.toDynamic());
 				}
 				
 				global::haxe.lang.Runtime.setField(json, "viewSettings", 2046744680, theViewSettings);
@@ -822,7 +823,7 @@ namespace live.server
 						obj = global::haxe.lang.Runtime.getField(view, "objectId", 53226618, true);
 					}
 					
-					string fullObjName = global::haxe.lang.Runtime.toString(getFullObjName.__hx_invoke1_o(0.0, obj));
+					string fullObjName = global::haxe.lang.Runtime.toString(getResName.__hx_invoke1_o(0.0, obj));
 					if (( fullObjName != default(string) ))
 					{
 						global::haxe.lang.Runtime.setField(theView, "obj", 5541879, fullObjName);
