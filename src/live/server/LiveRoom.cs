@@ -221,7 +221,7 @@ namespace live.server
 							{
 								global::sf.gml.SfGmx backgroundNode = ((global::sf.gml.SfGmx) (backgroundNodes[bgIndex]) );
 								bgIndex = ( bgIndex + 1 );
-								global::haxe.ds.StringMap<string> attrs = global::haxe.ds.StringMap<object>.__hx_cast<string>(((global::haxe.ds.StringMap) (((object) (backgroundNode.attrMap)) )));
+								global::haxe.ds.StringMap<string> attrs = backgroundNode.attrMap;
 								object background = new global::haxe.lang.DynamicObject(new int[]{}, new object[]{}, new int[]{}, new double[]{});
 								// Attribute flags are parsed as integers and count as true unless
 								// they equal 0.
@@ -311,7 +311,7 @@ namespace live.server
 							{
 								global::sf.gml.SfGmx viewNode = ((global::sf.gml.SfGmx) (views[viewIndex]) );
 								viewIndex = ( viewIndex + 1 );
-								global::haxe.ds.StringMap<string> attrs = global::haxe.ds.StringMap<object>.__hx_cast<string>(((global::haxe.ds.StringMap) (((object) (viewNode.attrMap)) )));
+								global::haxe.ds.StringMap<string> attrs = viewNode.attrMap;
 								object view = new global::haxe.lang.DynamicObject(new int[]{}, new object[]{}, new int[]{}, new double[]{});
 								// View visibility is a text comparison with "0", so a missing or
 								// non-numeric attribute counts as visible.
@@ -427,7 +427,7 @@ namespace live.server
 							{
 								global::sf.gml.SfGmx tileNode = ((global::sf.gml.SfGmx) (tileNodes[tileIndex]) );
 								tileIndex = ( tileIndex + 1 );
-								global::haxe.ds.StringMap<string> attrs = global::haxe.ds.StringMap<object>.__hx_cast<string>(((global::haxe.ds.StringMap) (((object) (tileNode.attrMap)) )));
+								global::haxe.ds.StringMap<string> attrs = tileNode.attrMap;
 								string tile_name = global::haxe.lang.Runtime.toString(attrs.get("name").toDynamic());
 								string tile_bg = global::haxe.lang.Runtime.toString(attrs.get("bgName").toDynamic());
 								double tile_x = global::Std.parseFloat(global::haxe.lang.Runtime.toString(attrs.get("x").toDynamic()));
@@ -439,13 +439,10 @@ namespace live.server
 								double tile_yo = global::Std.parseFloat(global::haxe.lang.Runtime.toString(attrs.get("yo").toDynamic()));
 								double tile_scaleX = global::Std.parseFloat(global::haxe.lang.Runtime.toString(attrs.get("scaleX").toDynamic()));
 								double tile_scaleY = global::Std.parseFloat(global::haxe.lang.Runtime.toString(attrs.get("scaleY").toDynamic()));
-								object tile1 = default(object);
 								double tile_colour = global::Std.parseFloat(global::haxe.lang.Runtime.toString(attrs.get("colour").toDynamic()));
 								// Every tile field is always written, including zeros, unlike
 								// instances and views.
-								global::haxe.lang.DynamicObject strct = new global::haxe.lang.DynamicObject(new int[]{21957, 1224700491}, new object[]{tile_bg, tile_name}, new int[]{120, 121, 5793429, 38537191, 1009117838, 1009117839, 1183238220, 1202718727, 1247983110, 1462366467}, new double[]{tile_x, tile_y, tile_yo, tile_h, tile_scaleX, tile_scaleY, tile_colour, tile_xo, tile_w, tile_depth});
-								tile1 = strct;
-								roomTiles.push(tile1);
+								roomTiles.push(new global::haxe.lang.DynamicObject(new int[]{21957, 1224700491}, new object[]{tile_bg, tile_name}, new int[]{120, 121, 5793429, 38537191, 1009117838, 1009117839, 1183238220, 1202718727, 1247983110, 1462366467}, new double[]{tile_x, tile_y, tile_yo, tile_h, tile_scaleX, tile_scaleY, tile_colour, tile_xo, tile_w, tile_depth}));
 							}
 						}
 					}
@@ -466,14 +463,12 @@ namespace live.server
 							{
 								global::sf.gml.SfGmx instanceNode = ((global::sf.gml.SfGmx) (instanceNodes[instanceIndex]) );
 								instanceIndex = ( instanceIndex + 1 );
-								global::haxe.ds.StringMap<string> attrs = global::haxe.ds.StringMap<object>.__hx_cast<string>(((global::haxe.ds.StringMap) (((object) (instanceNode.attrMap)) )));
+								global::haxe.ds.StringMap<string> attrs = instanceNode.attrMap;
 								string inst_name = global::haxe.lang.Runtime.toString(attrs.get("name").toDynamic());
 								string obj_name = global::haxe.lang.Runtime.toString(attrs.get("objName").toDynamic());
 								double inst_x = global::Std.parseFloat(global::haxe.lang.Runtime.toString(attrs.get("x").toDynamic()));
-								object inst = default(object);
 								double inst_y = global::Std.parseFloat(global::haxe.lang.Runtime.toString(attrs.get("y").toDynamic()));
-								global::haxe.lang.DynamicObject strct1 = new global::haxe.lang.DynamicObject(new int[]{5541879, 1224700491}, new object[]{obj_name, inst_name}, new int[]{120, 121}, new double[]{inst_x, inst_y});
-								inst = strct1;
+								object inst = new global::haxe.lang.DynamicObject(new int[]{5541879, 1224700491}, new object[]{obj_name, inst_name}, new int[]{120, 121}, new double[]{inst_x, inst_y});
 								double inst_colour = global::Std.parseFloat(global::haxe.lang.Runtime.toString(attrs.get("colour").toDynamic()));
 								// 4294967295 (0xFFFFFFFF) is the colour value that is left out.
 								// Any other value is sent as "color".
@@ -856,12 +851,10 @@ namespace live.server
 					((global::Array<object>) (global::Array<object>.__hx_cast<object>((((global::Array) (global::haxe.lang.Runtime.getField(json, "views", 922543726, true)) )))) )[viewIndex] = theView;
 				}
 				
-				object newRoomSettings = default(object);
 				int w = ((int) (global::haxe.lang.Runtime.getField_f(global::haxe.lang.Runtime.getField(json, "roomSettings", 1035090462, true), "Width", 1569727974, true)) );
 				int h = ((int) (global::haxe.lang.Runtime.getField_f(global::haxe.lang.Runtime.getField(json, "roomSettings", 1035090462, true), "Height", 920681479, true)) );
 				// From roomSettings only Width and Height are kept, and they are sent as numbers.
-				global::haxe.lang.DynamicObject strct2 = new global::haxe.lang.DynamicObject(new int[]{}, new object[]{}, new int[]{920681479, 1569727974}, new double[]{h, w});
-				newRoomSettings = strct2;
+				object newRoomSettings = new global::haxe.lang.DynamicObject(new int[]{}, new object[]{}, new int[]{920681479, 1569727974}, new double[]{h, w});
 				global::haxe.lang.Runtime.setField(json, "roomSettings", 1035090462, newRoomSettings);
 				string name = global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(json, "name", 1224700491, true));
 				global::Array<object> layers = ((global::Array<object>) (global::Array<object>.__hx_cast<object>((((global::Array) (global::haxe.lang.Runtime.getField(json, "layers", 1488000386, true)) )))) );
