@@ -593,9 +593,9 @@ namespace live.server
 						return default(object);
 					}
 					
-					// The checksum is built into the crc[0] slot because the closure at line 547
-					// receives the same array and reads the result while it scans linked code
-					// files.
+					// The checksum is built in the crc[0] slot because the creationCodeFile
+					// closure (LiveRoom_update2_209__Fun) receives the same array and folds each
+					// linked code file into it.
 					crc[0] = new global::haxe.crypto.Crc32();
 					byte[] bytes = fileBytes.b;
 					for (int i = 0, len = fileBytes.length; ( i < len ); ++i)
@@ -874,8 +874,8 @@ namespace live.server
 					global::haxe.lang.Runtime.setField(parent, "physicsSettings", 618729674, newPhysicsSettings);
 				}
 				
-				// creationCode is copied only when it is non-null. Lines 577 to 588 may already
-				// have set it to null.
+				// creationCode is copied only when it is non-null. The non-v23 branch above has
+				// already set it to null if the code file gave empty text.
 				if (( global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(json, "creationCode", 2019909868, true)) != default(string) ))
 				{
 					global::haxe.lang.Runtime.setField(parent, "creationCode", 2019909868, global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(json, "creationCode", 2019909868, true)));
