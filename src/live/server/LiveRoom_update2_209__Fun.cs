@@ -1,9 +1,9 @@
 namespace live.server {
 	public class LiveRoom_update2_209__Fun : global::haxe.lang.Function {
 		
-		public LiveRoom_update2_209__Fun(global::haxe.ds.StringMap<double> fileTimes, global::haxe.crypto.Crc32[] crc1, bool check, bool[] ccError, global::haxe.ds.StringMap<string> ccCache, global::live.server.LiveRoom _gthis) : base(1, 0) {
+		public LiveRoom_update2_209__Fun(global::haxe.ds.StringMap<double> fileTimes, global::haxe.crypto.Crc32[] crc, bool check, bool[] ccError, global::haxe.ds.StringMap<string> ccCache, global::live.server.LiveRoom _gthis) : base(1, 0) {
 			this.fileTimes = fileTimes;
-			this.crc1 = crc1;
+			this.crc = crc;
 			this.check = check;
 			this.ccError = ccError;
 			this.ccCache = ccCache;
@@ -12,26 +12,26 @@ namespace live.server {
 		
 		
 		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::EReg v = ( (__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ( (global::EReg) ((object) (__fn_float1) ) ) : ((global::EReg) (__fn_dyn1) ) );
+			global::EReg match = ( (__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ( (global::EReg) ((object) (__fn_float1) ) ) : ((global::EReg) (__fn_dyn1) ) );
 			// 2.3 names the file from the project folder; update2 reads it by name from the room folder.
-			string fname = ( ( global::live.server.GmlParser.defaultVersion == global::api.ApiVersion.v23 ) ? global::haxe.io.Path.withoutDirectory(v.matched(1)) : v.matched(1) );
+			string fname = ( ( global::live.server.GmlParser.defaultVersion == global::api.ApiVersion.v23 ) ? global::haxe.io.Path.withoutDirectory(match.matched(1)) : match.matched(1) );
 			{
 				try {
 					// Any failure while resolving, reading or hashing the file is caught below. It
 					// is reported and flagged through ccError instead of aborting the whole room
 					// update.
-					string path = global::haxe.io.Path.join(new global::Array<string>(new string[]{((string) (((global::live.server.LiveRoom) (_gthis) ).dir) ), fname}));
+					string path = global::haxe.io.Path.join(new global::Array<string>(new string[]{_gthis.dir, fname}));
 					if (global::sys.FileSystem.exists(path)) {
-						global::haxe.lang.Null<double> v1 = ( (global::haxe.ds.StringMap<double>) (fileTimes) ).@get(path);
-						if ( ! (v1.hasValue) ) {
+						global::haxe.lang.Null<double> fileTime = fileTimes.@get(path);
+						if ( ! (fileTime.hasValue) ) {
 							// A file with no recorded time gets its modification time, converted
 							// to UTC and then to milliseconds since the epoch. Dividing ticks by
 							// 10000 turns 100-nanosecond units into milliseconds.
-							global::System.DateTime tzt = global::System.TimeZone.CurrentTimeZone.ToUniversalTime(((global::Date) (global::haxe.lang.Runtime.getField(global::sys.FileSystem.stat(path), "mtime", 262801146, true)) ).date);
-							v1 = new global::haxe.lang.Null<double>((tzt.Ticks - global::Date.epochTicks) / 10000.0, true);
+							global::System.DateTime mtimeUtc = global::System.TimeZone.CurrentTimeZone.ToUniversalTime(((global::Date) (global::haxe.lang.Runtime.getField(global::sys.FileSystem.stat(path), "mtime", 262801146, true)) ).date);
+							fileTime = new global::haxe.lang.Null<double>((mtimeUtc.Ticks - global::Date.epochTicks) / 10000.0, true);
 						}
 						
-						((global::Array<object>) (((global::live.server.LiveRoom) (_gthis) ).extraFiles) ).push(new global::haxe.lang.DynamicObject(new int[]{1246881189, 1291635725}, new object[]{path, v1.toDynamic()}, new int[]{}, new double[]{}));
+						_gthis.extraFiles.push(new global::haxe.lang.DynamicObject(new int[]{1246881189, 1291635725}, new object[]{path, fileTime.toDynamic()}, new int[]{}, new double[]{}));
 						if (check) {
 							{
 								global::haxe.io.Bytes bytes = global::sys.io.File.getBytes(path);
@@ -44,36 +44,36 @@ namespace live.server {
 										// invocation folds its file into the same running
 										// checksum. Files are therefore hashed in call order, and
 										// reordering them changes the result.
-										int b__g = ((int) (( (( crc1[0].crc ^ ((int) (((int) (bytes.b[i]) )) ) )) & 255 )) );
+										int crcByte = ((int) (( (( crc[0].crc ^ bytes.b[i] )) & 255 )) );
 										// Each of these eight identical steps shifts one bit out,
 										// and XORs in the constant only when the low bit was 1,
 										// because -(b & 1) is either all ones or zero. Together
 										// they make up one table-free CRC-32 byte update; removing
 										// or adding a step changes the checksum.
-										b__g = ((int) (( (int) (( (uint) (b__g) >> (int) (1) )) ^ -( (( (b__g & 1) )) ) & -306674912 )) );
-										b__g = ((int) (( (int) (( (uint) (b__g) >> (int) (1) )) ^ -( (( (b__g & 1) )) ) & -306674912 )) );
-										b__g = ((int) (( (int) (( (uint) (b__g) >> (int) (1) )) ^ -( (( (b__g & 1) )) ) & -306674912 )) );
-										b__g = ((int) (( (int) (( (uint) (b__g) >> (int) (1) )) ^ -( (( (b__g & 1) )) ) & -306674912 )) );
-										b__g = ((int) (( (int) (( (uint) (b__g) >> (int) (1) )) ^ -( (( (b__g & 1) )) ) & -306674912 )) );
-										b__g = ((int) (( (int) (( (uint) (b__g) >> (int) (1) )) ^ -( (( (b__g & 1) )) ) & -306674912 )) );
-										b__g = ((int) (( (int) (( (uint) (b__g) >> (int) (1) )) ^ -( (( (b__g & 1) )) ) & -306674912 )) );
-										b__g = ((int) (( (int) (( (uint) (b__g) >> (int) (1) )) ^ -( (( (b__g & 1) )) ) & -306674912 )) );
+										crcByte = ((int) (( (int) (( (uint) (crcByte) >> (int) (1) )) ^ -( (( (crcByte & 1) )) ) & -306674912 )) );
+										crcByte = ((int) (( (int) (( (uint) (crcByte) >> (int) (1) )) ^ -( (( (crcByte & 1) )) ) & -306674912 )) );
+										crcByte = ((int) (( (int) (( (uint) (crcByte) >> (int) (1) )) ^ -( (( (crcByte & 1) )) ) & -306674912 )) );
+										crcByte = ((int) (( (int) (( (uint) (crcByte) >> (int) (1) )) ^ -( (( (crcByte & 1) )) ) & -306674912 )) );
+										crcByte = ((int) (( (int) (( (uint) (crcByte) >> (int) (1) )) ^ -( (( (crcByte & 1) )) ) & -306674912 )) );
+										crcByte = ((int) (( (int) (( (uint) (crcByte) >> (int) (1) )) ^ -( (( (crcByte & 1) )) ) & -306674912 )) );
+										crcByte = ((int) (( (int) (( (uint) (crcByte) >> (int) (1) )) ^ -( (( (crcByte & 1) )) ) & -306674912 )) );
+										crcByte = ((int) (( (int) (( (uint) (crcByte) >> (int) (1) )) ^ -( (( (crcByte & 1) )) ) & -306674912 )) );
 										// The unsigned shift keeps the high bits of the signed crc
 										// from sign-extending into the next byte.
-										crc1[0].crc = ((int) (( ((int) (( (int) (( (uint) (crc1[0].crc) >> (int) (8) )) ^ b__g )) )) )) ;
+										crc[0].crc = ( (int) (( (uint) (crc[0].crc) >> (int) (8) )) ^ crcByte );
 									}
 								}
 								
-								((global::haxe.ds.StringMap<string>) (ccCache) ).@set(fname, bytes.toString());
+								ccCache.@set(fname, bytes.toString());
 							}
 						}
 						else {
-							((global::haxe.ds.StringMap<string>) (ccCache) ).@set(fname, global::sys.io.File.getContent(path));
+							ccCache.@set(fname, global::sys.io.File.getContent(path));
 						}
 						
 					}
 					else {
-						((global::haxe.ds.StringMap<string>) (ccCache) ).@set(fname, "");
+						ccCache.@set(fname, "");
 					}
 					
 				}
@@ -81,7 +81,7 @@ namespace live.server {
 					global::haxe.NativeStackTrace.exception = ex;
 					
 					{
-						global::System.Console.WriteLine(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("Couldn\'t retrieve contents of ", ((string) (((global::live.server.LiveRoom) (_gthis) ).name) )), ":"), fname), "."));
+						global::System.Console.WriteLine(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("Couldn\'t retrieve contents of ", _gthis.name), ":"), fname), "."));
 						// ccError is a one-element array so the caller can see the flag after the
 						// callback returns.
 						ccError[0] = true;
@@ -97,7 +97,7 @@ namespace live.server {
 		
 		public global::haxe.ds.StringMap<double> fileTimes;
 		
-		public global::haxe.crypto.Crc32[] crc1;
+		public global::haxe.crypto.Crc32[] crc;
 		
 		public bool check;
 		

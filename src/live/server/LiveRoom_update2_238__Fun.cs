@@ -11,26 +11,26 @@ namespace live.server {
 			string fname = ( (__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? global::haxe.lang.Runtime.toString(((object) (__fn_float1) )) : global::haxe.lang.Runtime.toString(__fn_dyn1) );
 			{
 				// An empty or null name yields empty text without touching the cache or the disk.
-				if (((bool) ((((fname == null)) || (((string) (fname) ) == "")) )) ) {
+				if (( fname == null || fname == "" )) {
 					return "";
 				}
 				
 				// A cache miss falls back to reading the file, and whatever is found, even empty
 				// text for a missing file, is cached.
-				string c = global::haxe.lang.Runtime.toString(( (global::haxe.ds.StringMap<string>) (ccCache) ).@get(fname).toDynamic());
-				if (( c == null )) {
-					string path = global::haxe.io.Path.join(new global::Array<string>(new string[]{((string) (((global::live.server.LiveRoom) (_gthis) ).dir) ), fname}));
+				string code = global::haxe.lang.Runtime.toString(ccCache.@get(fname).toDynamic());
+				if (( code == null )) {
+					string path = global::haxe.io.Path.join(new global::Array<string>(new string[]{_gthis.dir, fname}));
 					if (global::sys.FileSystem.exists(path)) {
-						c = global::sys.io.File.getContent(path);
+						code = global::sys.io.File.getContent(path);
 					}
 					else {
-						c = "";
+						code = "";
 					}
 					
-					((global::haxe.ds.StringMap<string>) (ccCache) ).@set(fname, c);
+					ccCache.@set(fname, code);
 				}
 				
-				return c;
+				return code;
 			}
 			
 		}

@@ -28,7 +28,7 @@ namespace live.server {
 					return null;
 				}
 				
-				return global::haxe.lang.Runtime.toString(((global::haxe.ds.StringMap<string>) (global::haxe.ds.StringMap<object>.__hx_cast<string>(((global::haxe.ds.StringMap) ((object) (global::live.server.GmlLiveData.resNames) ))) )).@get(global::haxe.lang.Runtime.toString(res)).toDynamic());
+				return global::haxe.lang.Runtime.toString(global::live.server.GmlLiveData.resNames.@get(global::haxe.lang.Runtime.toString(res)).toDynamic());
 			}
 			
 		}

@@ -11,8 +11,8 @@ namespace live.server {
 			object res = ( (__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ( (object) (__fn_float1) ) : __fn_dyn1 );
 			// A string is taken as the key as-is; otherwise the object's name field is used.
 			string resName = ( ((res is string)) ? ( (( global::haxe.lang.Runtime.toString(res) )) ) : ( (( global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(res, "name", 1224700491, true)) )) ) );
-			if (((bool) (((global::haxe.ds.StringMap<object>) (((global::haxe.ds.StringMap<object>) (((global::haxe.ds.StringMap<object>) (objCache) )) )) ).exists(resName)) )) {
-				return ( ((global::haxe.ds.StringMap<object>) (((global::haxe.ds.StringMap<object>) (objCache) )) ).@get(resName).toDynamic() );
+			if (((bool) (objCache.exists(resName)) )) {
+				return ( objCache.@get(resName).toDynamic() );
 			}
 			
 			string name = null;
@@ -20,14 +20,13 @@ namespace live.server {
 				name = resName;
 			}
 			else {
-				name = global::haxe.lang.Runtime.toString(((global::haxe.ds.StringMap<string>) (global::haxe.ds.StringMap<object>.__hx_cast<string>(((global::haxe.ds.StringMap) ((object) (global::live.server.GmlLiveData.resNames) ))) )).@get(resName).toDynamic());
+				name = global::haxe.lang.Runtime.toString(global::live.server.GmlLiveData.resNames.@get(resName).toDynamic());
 			}
 			
 			// A name that cannot be resolved is still cached, as null, so later calls return null
 			// at once.
 			if (( name == null )) {
-				object f = null;
-				((global::haxe.ds.StringMap<object>) (((global::haxe.ds.StringMap<object>) (((global::haxe.ds.StringMap<object>) (objCache) )) )) ).@set(resName, f);
+				objCache.@set(resName, null);
 				return null;
 			}
 			
@@ -35,7 +34,7 @@ namespace live.server {
 			// The definition is read from objects/<name>/<name>.yy under the project directory.
 			file = global::haxe.lang.Runtime.concat(file, global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("/objects/", name), "/"), name), ".yy"));
 			object obj = new global::live.yy.YyJsonParser(global::sys.io.File.getContent(file)).doParse();
-			((global::haxe.ds.StringMap<object>) (((global::haxe.ds.StringMap<object>) (((global::haxe.ds.StringMap<object>) (objCache) )) )) ).@set(resName, obj);
+			objCache.@set(resName, obj);
 			return obj;
 		}
 		
