@@ -9,16 +9,16 @@ namespace live.server {
 		
 		public override object __hx_invoke3_o(double __fn_float1, object __fn_dyn1, double __fn_float2, object __fn_dyn2, double __fn_float3, object __fn_dyn3) {
 			string value = ( (__fn_dyn3 == global::haxe.lang.Runtime.undefined) ? global::haxe.lang.Runtime.toString(((object) (__fn_float3) )) : global::haxe.lang.Runtime.toString(__fn_dyn3) );
-			object _gthis = ( (__fn_dyn2 == global::haxe.lang.Runtime.undefined) ? ( (object) (__fn_float2) ) : __fn_dyn2 );
+			object objectId = ( (__fn_dyn2 == global::haxe.lang.Runtime.undefined) ? ( (object) (__fn_float2) ) : __fn_dyn2 );
 			object res = ( (__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ( (object) (__fn_float1) ) : __fn_dyn1 );
 			if (( res == null )) {
 				return "";
 			}
 			
 			string resName = ( (v23[0]) ? ( (( global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(res, "name", 1224700491, true)) )) ) : ( (( global::haxe.lang.Runtime.toString(res) )) ) );
-			// The object definition is fetched through _gthis, not res; res only names the
+			// The object definition is fetched through objectId, not res; res only names the
 			// property.
-			object resObj = getObject.__hx_invoke1_o(((double) (0) ), _gthis);
+			object resObj = getObject.__hx_invoke1_o(((double) (0) ), objectId);
 			if (( resObj == null )) {
 				return value;
 			}
@@ -44,10 +44,10 @@ namespace live.server {
 					}
 				}
 				
-				global::haxe.lang.Runtime.setField(resObj, "liveProps", 1547084004, ((global::haxe.ds.StringMap<object>) (liveProps) ));
+				global::haxe.lang.Runtime.setField(resObj, "liveProps", 1547084004, liveProps);
 			}
 			
-			object liveProp = ((global::haxe.ds.StringMap<object>) (liveProps) ).@get(resName).toDynamic();
+			object liveProp = liveProps.@get(resName).toDynamic();
 			// An override whose property is not declared on the object is passed through as raw
 			// text.
 			if (( liveProp == null )) {
@@ -55,12 +55,12 @@ namespace live.server {
 			}
 			
 			string liveValue = null;
-			global::haxe.lang.Null<int> v1 = global::haxe.lang.Null<object>.ofDynamic<int>(global::haxe.lang.Runtime.getField(liveProp, "varType", 1326644545, true));
-			if ( ! (v1.hasValue) ) {
+			global::haxe.lang.Null<int> varType = global::haxe.lang.Null<object>.ofDynamic<int>(global::haxe.lang.Runtime.getField(liveProp, "varType", 1326644545, true));
+			if ( ! (varType.hasValue) ) {
 				liveValue = value;
 			}
 			else {
-				switch (((int) (v1.value) )) {
+				switch (((int) (varType.value) )) {
 					case 3:
 					{
 						// For varType 3, anything other than the exact text "True" becomes false.
@@ -73,7 +73,7 @@ namespace live.server {
 					{
 						// For varType 6, multiselect values are wrapped in brackets to form an
 						// array literal.
-						liveValue = ( ((global::haxe.lang.Runtime.toBool(global::haxe.lang.Runtime.getField(liveProp, "multiselect", 569460277, true))) ? ( global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("[", value), "]") ) : ( (( (string) (value) )) )) );
+						liveValue = ( ((global::haxe.lang.Runtime.toBool(global::haxe.lang.Runtime.getField(liveProp, "multiselect", 569460277, true))) ? ( global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("[", value), "]") ) : ( value )) );
 						break;
 					}
 					
@@ -88,7 +88,7 @@ namespace live.server {
 				
 			}
 			
-			string varName = ( (v23[0]) ? ( (( (string) (resName) )) ) : ( (( global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(liveProp, "varName", 1258912978, true)) )) ) );
+			string varName = ( (v23[0]) ? ( resName ) : ( (( global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(liveProp, "varName", 1258912978, true)) )) ) );
 			// The result is a single assignment statement ending in CRLF, e.g. "hp = 5;\r\n".
 			return global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(varName, " = "), liveValue), ";\r\n");
 		}
