@@ -5,44 +5,44 @@ namespace live.server {
 		public    haxe.lang.Function[] procLayer;
 		public    object[] phyData;
 		public    Array<string>[] instanceCreationOrderIDs;
-		public    haxe.lang.Function id;
+		public haxe.lang.Function getResName;
 		public    haxe.lang.Function getPropExpr;
 		public    haxe.lang.Function getObject;
 		public    haxe.lang.Function csDeflate;
-		public    haxe.lang.Function cc;
-		public  LiveRoom_update2_377__Fun(bool[] v23, bool savePhysics, haxe.lang.Function[] procLayer, object[] phyData, Array<string>[] instanceCreationOrderIDs, haxe.lang.Function id, haxe.lang.Function getPropExpr, haxe.lang.Function getObject, haxe.lang.Function csDeflate, haxe.lang.Function cc) : base(1, 0) {
+		public haxe.lang.Function readCodeFile;
+		public  LiveRoom_update2_377__Fun(bool[] v23, bool savePhysics, haxe.lang.Function[] procLayer, object[] phyData, Array<string>[] instanceCreationOrderIDs, haxe.lang.Function getResName, haxe.lang.Function getPropExpr, haxe.lang.Function getObject, haxe.lang.Function csDeflate, haxe.lang.Function readCodeFile) : base(1, 0) {
 			this.v23 = v23;
 			this.savePhysics = savePhysics;
 			this.procLayer = procLayer;
 			this.phyData = phyData;
 			this.instanceCreationOrderIDs = instanceCreationOrderIDs;
-			this.id = id;
+			this.getResName = getResName;
 			this.getPropExpr = getPropExpr;
 			this.getObject = getObject;
 			this.csDeflate = csDeflate;
-			this.cc = cc;
+			this.readCodeFile = readCodeFile;
 		}
 		
 		
 		/// <summary>
 		/// Handles one layer of the room and returns its compact form. Every branch except the
-		/// unknown-type fallback returns through finishLayer, so the procLayer step runs once per
+		/// unknown-type fallback returns through finishLayer, so finishLayer runs once per
 		/// handled layer.
 		/// </summary>
 		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
 			// The Haxe function calling convention passes a number in __fn_float1 and sets
 			// __fn_dyn1 to undefined, so the layer value is rebuilt from whichever slot was used.
 			object layer = ((__fn_dyn1 == haxe.lang.Runtime.undefined) ? ((object) (__fn_float1)) : __fn_dyn1);
-			haxe.lang.Function finishLayer = ((haxe.lang.Function) (new LiveRoom_update2_378__Fun(layer, this.procLayer)) );
-			if ((this.v23[0] == true)) {
+			haxe.lang.Function finishLayer = new LiveRoom_update2_378__Fun(layer, this.procLayer);
+			if (this.v23[0]) {
 				// In the v23 file format the type name is stored as resourceType. Copying it into
 				// modelName and then deleting resourceType lets the type checks below read one
 				// field name for both formats. This changes the caller's layer object in place.
-				haxe.lang.Runtime.toString(haxe.lang.Runtime.setField(layer, "modelName", 557206164, ((string) (haxe.lang.Runtime.toString(haxe.lang.Runtime.getField(layer, "resourceType", 342620840, true))) )));
-				global::Reflect.deleteField(layer, ((string) ("resourceType") ));
+				haxe.lang.Runtime.toString(haxe.lang.Runtime.setField(layer, "modelName", 557206164, haxe.lang.Runtime.toString(haxe.lang.Runtime.getField(layer, "resourceType", 342620840, true))));
+				global::Reflect.deleteField(layer, "resourceType");
 			}
 			
-			if (global::System.String.Equals(((string) (haxe.lang.Runtime.toString(haxe.lang.Runtime.getField(layer, "modelName", 557206164, true))) ), ((string) ("GMRAssetLayer") ), global::System.StringComparison.Ordinal)) {
+			if (global::System.String.Equals(haxe.lang.Runtime.toString(haxe.lang.Runtime.getField(layer, "modelName", 557206164, true)), "GMRAssetLayer", global::System.StringComparison.Ordinal)) {
 				object assetLayer = layer;
 				global::Array<object> assets = new global::Array<object>(new object[]{});
 				int assetIndex = 0;
@@ -52,47 +52,47 @@ namespace live.server {
 					++assetIndex;
 					{
 						bool isSprite;
-						if ((this.v23[0] == true)) {
-							isSprite = global::System.String.Equals(((string) (haxe.lang.Runtime.toString(haxe.lang.Runtime.getField(asset, "resourceType", 342620840, true))) ), ((string) ("GMRSpriteGraphic") ), global::System.StringComparison.Ordinal);
+						if (this.v23[0]) {
+							isSprite = global::System.String.Equals(haxe.lang.Runtime.toString(haxe.lang.Runtime.getField(asset, "resourceType", 342620840, true)), "GMRSpriteGraphic", global::System.StringComparison.Ordinal);
 						}
 						else {
-							isSprite = global::System.String.Equals(((string) (haxe.lang.Runtime.toString(haxe.lang.Runtime.getField(asset, "modelName", 557206164, true))) ), ((string) ("GMRSpriteGraphic") ), global::System.StringComparison.Ordinal);
+							isSprite = global::System.String.Equals(haxe.lang.Runtime.toString(haxe.lang.Runtime.getField(asset, "modelName", 557206164, true)), "GMRSpriteGraphic", global::System.StringComparison.Ordinal);
 						}
 						if (( isSprite && ( ! (haxe.lang.Null<object>.ofDynamic<bool>(haxe.lang.Runtime.getField(asset, "ignore", 315144466, true)).value) ) )) {
-							string assetName = ((string) (haxe.lang.Runtime.toString(haxe.lang.Runtime.getField(asset, "name", 1224700491, true))) );
-							string spriteName = ((string) (haxe.lang.Runtime.toString(this.id.__hx_invoke1_o(((double) (0) ), haxe.lang.Runtime.getField(asset, "spriteId", 969467712, true)))) );
+							string assetName = haxe.lang.Runtime.toString(haxe.lang.Runtime.getField(asset, "name", 1224700491, true));
+							string spriteName = haxe.lang.Runtime.toString(this.getResName.__hx_invoke1_o(((double) (0) ), haxe.lang.Runtime.getField(asset, "spriteId", 969467712, true)));
 							object outAsset = default(object);
 							haxe.lang.Null<double> assetX = haxe.lang.Null<object>.ofDynamic<double>(haxe.lang.Runtime.getField(asset, "x", 120, true));
 							haxe.lang.Null<double> assetY = haxe.lang.Null<object>.ofDynamic<double>(haxe.lang.Runtime.getField(asset, "y", 121, true));
 							outAsset = ((object) (new haxe.lang.DynamicObject(new int[]{120, 121, 1133894661, 1224700491}, new object[]{assetX.toDynamic(), assetY.toDynamic(), spriteName, assetName}, new int[]{}, new double[]{})) );
-							haxe.lang.Null<double> frame = ( ( this.v23[0] == true ) ? (((haxe.lang.Null<double>) (haxe.lang.Null<object>.ofDynamic<double>(haxe.lang.Runtime.getField(asset, "headPosition", 1958061545, true))) )) : (((haxe.lang.Null<double>) (haxe.lang.Null<object>.ofDynamic<double>(haxe.lang.Runtime.getField(asset, "frameIndex", 557502373, true))) )) );
+							haxe.lang.Null<double> frame = ( this.v23[0] ? (((haxe.lang.Null<double>) (haxe.lang.Null<object>.ofDynamic<double>(haxe.lang.Runtime.getField(asset, "headPosition", 1958061545, true))) )) : (((haxe.lang.Null<double>) (haxe.lang.Null<object>.ofDynamic<double>(haxe.lang.Runtime.getField(asset, "frameIndex", 557502373, true))) )) );
 							// Each optional field is written only when it differs from its
 							// default. Here the defaults are frame 0, scale 1 and rotation 0,
 							// which keeps the output compact. The reader is assumed to apply the
 							// same defaults, so changing a default here changes what an absent
 							// field means.
 							if ( ! (haxe.lang.Runtime.eq(frame.toDynamic(), 0)) ) {
-								haxe.lang.Runtime.setField(outAsset, "frameIndex", 557502373, ((haxe.lang.Null<double>) (frame) ).toDynamic());
+								haxe.lang.Runtime.setField(outAsset, "frameIndex", 557502373, frame.toDynamic());
 							}
 							
 							haxe.lang.Null<double> scaleX = haxe.lang.Null<object>.ofDynamic<double>(haxe.lang.Runtime.getField(asset, "scaleX", 1009117838, true));
 							if ( ! (haxe.lang.Runtime.eq(scaleX.toDynamic(), 1)) ) {
-								haxe.lang.Runtime.setField(outAsset, "scaleX", 1009117838, ((haxe.lang.Null<double>) (scaleX) ).toDynamic());
+								haxe.lang.Runtime.setField(outAsset, "scaleX", 1009117838, scaleX.toDynamic());
 							}
 							
 							haxe.lang.Null<double> scaleY = haxe.lang.Null<object>.ofDynamic<double>(haxe.lang.Runtime.getField(asset, "scaleY", 1009117839, true));
 							if ( ! (haxe.lang.Runtime.eq(scaleY.toDynamic(), 1)) ) {
-								haxe.lang.Runtime.setField(outAsset, "scaleY", 1009117839, ((haxe.lang.Null<double>) (scaleY) ).toDynamic());
+								haxe.lang.Runtime.setField(outAsset, "scaleY", 1009117839, scaleY.toDynamic());
 							}
 							
 							haxe.lang.Null<double> rotation = haxe.lang.Null<object>.ofDynamic<double>(haxe.lang.Runtime.getField(asset, "rotation", 143015230, true));
 							if ( ! (haxe.lang.Runtime.eq(rotation.toDynamic(), 0)) ) {
-								haxe.lang.Runtime.setField(outAsset, "rotation", 143015230, ((haxe.lang.Null<double>) (rotation) ).toDynamic());
+								haxe.lang.Runtime.setField(outAsset, "rotation", 143015230, rotation.toDynamic());
 							}
 							
 							// getColor is given the format flag, so both file formats yield one
 							// numeric colour.
-							double color = ((double) (global::live.yy.YyRoomTools.getColor(haxe.lang.Runtime.getField(asset, "colour", 1183238220, true), this.v23[0])) );
+							double color = global::live.yy.YyRoomTools.getColor(haxe.lang.Runtime.getField(asset, "colour", 1183238220, true), this.v23[0]);
 							// A colour of 4294967295 (2^32−1) is treated as the default and left
 							// out. Any other value, including 0, is written.
 							if ((color != 4.294967295E+09)) {
@@ -124,65 +124,64 @@ namespace live.server {
 				// The filtered list replaces the original assets array on the source layer.
 				// Ignored and non-sprite assets are dropped, so an empty result is still a valid
 				// layer.
-				global::Array<object> _ = ((global::Array<object>) (global::Array<object>.__hx_cast<object>(((global::Array) (haxe.lang.Runtime.setField(assetLayer, "assets", 1275283587, ((object) (assets) ))) ))) );
+				haxe.lang.Runtime.setField(assetLayer, "assets", 1275283587, assets);
 				return ((object) (finishLayer.__hx_invoke1_o(((double) (0) ), assetLayer)) );
 			}
 			
-			if (global::System.String.Equals(((string) (haxe.lang.Runtime.toString(haxe.lang.Runtime.getField(layer, "modelName", 557206164, true))) ), ((string) ("GMRBackgroundLayer") ), global::System.StringComparison.Ordinal)) {
+			if (global::System.String.Equals(haxe.lang.Runtime.toString(haxe.lang.Runtime.getField(layer, "modelName", 557206164, true)), "GMRBackgroundLayer", global::System.StringComparison.Ordinal)) {
 				object bgLayer = layer;
 				object outBg = new haxe.lang.DynamicObject(new int[]{}, new object[]{}, new int[]{}, new double[]{});
-				string bgSprite = ((string) (haxe.lang.Runtime.toString(this.id.__hx_invoke1_o(((double) (0) ), haxe.lang.Runtime.getField(bgLayer, "spriteId", 969467712, true)))) );
+				string bgSprite = haxe.lang.Runtime.toString(this.getResName.__hx_invoke1_o(((double) (0) ), haxe.lang.Runtime.getField(bgLayer, "spriteId", 969467712, true)));
 				// htiled and vtiled default to true when the background has a sprite and to false
 				// when it has none. They are stored only when they differ from that default.
 				bool hasSprite = ( ! (( bgSprite == null )) );
-				string spriteRef = ((string) (bgSprite) );
-				if ((spriteRef != default(string))) {
-					haxe.lang.Runtime.toString(haxe.lang.Runtime.setField(outBg, "sprite", 1133894661, ((object) (spriteRef) )));
+				if ((bgSprite != default(string))) {
+					haxe.lang.Runtime.toString(haxe.lang.Runtime.setField(outBg, "sprite", 1133894661, ((object) (bgSprite) )));
 				}
 				
 				haxe.lang.Null<double> bgX = haxe.lang.Null<object>.ofDynamic<double>(haxe.lang.Runtime.getField(bgLayer, "x", 120, true));
 				if ( ! (haxe.lang.Runtime.eq(bgX.toDynamic(), 0)) ) {
-					haxe.lang.Runtime.setField(outBg, "x", 120, ((haxe.lang.Null<double>) (bgX) ).toDynamic());
+					haxe.lang.Runtime.setField(outBg, "x", 120, bgX.toDynamic());
 				}
 				
 				haxe.lang.Null<double> bgY = haxe.lang.Null<object>.ofDynamic<double>(haxe.lang.Runtime.getField(bgLayer, "y", 121, true));
 				if ( ! (haxe.lang.Runtime.eq(bgY.toDynamic(), 0)) ) {
-					haxe.lang.Runtime.setField(outBg, "y", 121, ((haxe.lang.Null<double>) (bgY) ).toDynamic());
+					haxe.lang.Runtime.setField(outBg, "y", 121, bgY.toDynamic());
 				}
 				
 				haxe.lang.Null<bool> htiled = haxe.lang.Null<object>.ofDynamic<bool>(haxe.lang.Runtime.getField(bgLayer, "htiled", 626164750, true));
 				// Comparing against hasSprite rather than a constant means a value that matches
 				// the sprite-dependent default is never written.
 				if ( ! (haxe.lang.Runtime.eq(htiled.toDynamic(), hasSprite)) ) {
-					haxe.lang.Runtime.setField(outBg, "htiled", 626164750, ((haxe.lang.Null<bool>) (htiled) ).toDynamic());
+					haxe.lang.Runtime.setField(outBg, "htiled", 626164750, htiled.toDynamic());
 				}
 				
 				haxe.lang.Null<bool> vtiled = haxe.lang.Null<object>.ofDynamic<bool>(haxe.lang.Runtime.getField(bgLayer, "vtiled", 1045532992, true));
 				if ( ! (haxe.lang.Runtime.eq(vtiled.toDynamic(), hasSprite)) ) {
-					haxe.lang.Runtime.setField(outBg, "vtiled", 1045532992, ((haxe.lang.Null<bool>) (vtiled) ).toDynamic());
+					haxe.lang.Runtime.setField(outBg, "vtiled", 1045532992, vtiled.toDynamic());
 				}
 				
 				haxe.lang.Null<double> hspeed = haxe.lang.Null<object>.ofDynamic<double>(haxe.lang.Runtime.getField(bgLayer, "hspeed", 377953823, true));
 				if ( ! (haxe.lang.Runtime.eq(hspeed.toDynamic(), 0)) ) {
-					haxe.lang.Runtime.setField(outBg, "hspeed", 377953823, ((haxe.lang.Null<double>) (hspeed) ).toDynamic());
+					haxe.lang.Runtime.setField(outBg, "hspeed", 377953823, hspeed.toDynamic());
 				}
 				
 				haxe.lang.Null<double> vspeed = haxe.lang.Null<object>.ofDynamic<double>(haxe.lang.Runtime.getField(bgLayer, "vspeed", 797322065, true));
 				if ( ! (haxe.lang.Runtime.eq(vspeed.toDynamic(), 0)) ) {
-					haxe.lang.Runtime.setField(outBg, "vspeed", 797322065, ((haxe.lang.Null<double>) (vspeed) ).toDynamic());
+					haxe.lang.Runtime.setField(outBg, "vspeed", 797322065, vspeed.toDynamic());
 				}
 				
 				haxe.lang.Null<bool> stretch = haxe.lang.Null<object>.ofDynamic<bool>(haxe.lang.Runtime.getField(bgLayer, "stretch", 1985166853, true));
 				if ( ! (haxe.lang.Runtime.eq(stretch.toDynamic(), false)) ) {
-					haxe.lang.Runtime.setField(outBg, "stretch", 1985166853, ((haxe.lang.Null<bool>) (stretch) ).toDynamic());
+					haxe.lang.Runtime.setField(outBg, "stretch", 1985166853, stretch.toDynamic());
 				}
 				
-				if (haxe.lang.Null<object>.ofDynamic<bool>(( ( this.v23[0] == true ) ? (haxe.lang.Runtime.getField(bgLayer, "userdefinedAnimFPS", 1071810842, true)) : (haxe.lang.Runtime.getField(bgLayer, "userdefined_animFPS", 160823991, true)) )).value) {
+				if (haxe.lang.Null<object>.ofDynamic<bool>(( this.v23[0] ? (haxe.lang.Runtime.getField(bgLayer, "userdefinedAnimFPS", 1071810842, true)) : (haxe.lang.Runtime.getField(bgLayer, "userdefined_animFPS", 160823991, true)) )).value) {
 					haxe.lang.Runtime.setField(outBg, "animationFPS", 707047237, haxe.lang.Runtime.getField(bgLayer, "animationFPS", 707047237, true));
 					haxe.lang.Runtime.toString(haxe.lang.Runtime.setField(outBg, "animationSpeedType", 900560445, ((object) (haxe.lang.Runtime.toString(haxe.lang.Runtime.getField(bgLayer, "animationSpeedType", 900560445, true))) )));
 				}
 				
-				double bgColor = ((double) (global::live.yy.YyRoomTools.getColor(haxe.lang.Runtime.getField(bgLayer, "colour", 1183238220, true), this.v23[0])) );
+				double bgColor = global::live.yy.YyRoomTools.getColor(haxe.lang.Runtime.getField(bgLayer, "colour", 1183238220, true), this.v23[0]);
 				if ((bgColor != 4.294967295E+09)) {
 					haxe.lang.Runtime.setField(outBg, "color", 1247572323, ((double) (bgColor) ));
 				}
@@ -190,7 +189,7 @@ namespace live.server {
 				return ((object) (finishLayer.__hx_invoke1_o(((double) (0) ), outBg)) );
 			}
 			
-			if (global::System.String.Equals(((string) (haxe.lang.Runtime.toString(haxe.lang.Runtime.getField(layer, "modelName", 557206164, true))) ), ((string) ("GMRInstanceLayer") ), global::System.StringComparison.Ordinal)) {
+			if (global::System.String.Equals(haxe.lang.Runtime.toString(haxe.lang.Runtime.getField(layer, "modelName", 557206164, true)), "GMRInstanceLayer", global::System.StringComparison.Ordinal)) {
 				object instLayer = layer;
 				global::Array<object> instances = new global::Array<object>(new object[]{});
 				int instIndex = 0;
@@ -201,31 +200,31 @@ namespace live.server {
 					if ( ! (haxe.lang.Null<object>.ofDynamic<bool>(haxe.lang.Runtime.getField(inst, "ignore", 315144466, true)).value) ) {
 						string objectRef = default(string);
 						string objectName = default(string);
-						if ((this.v23[0] == true)) {
+						if (this.v23[0]) {
 							// In the v23 format objectId is a nested reference. Its name serves
 							// both as the key for getObject and as the emitted object name.
-							objectRef = ((string) (haxe.lang.Runtime.toString(haxe.lang.Runtime.getField(haxe.lang.Runtime.getField(inst, "objectId", 53226618, true), "name", 1224700491, true))) );
-							objectName = ((string) (haxe.lang.Runtime.toString(haxe.lang.Runtime.getField(haxe.lang.Runtime.getField(inst, "objectId", 53226618, true), "name", 1224700491, true))) );
+							objectRef = haxe.lang.Runtime.toString(haxe.lang.Runtime.getField(haxe.lang.Runtime.getField(inst, "objectId", 53226618, true), "name", 1224700491, true));
+							objectName = haxe.lang.Runtime.toString(haxe.lang.Runtime.getField(haxe.lang.Runtime.getField(inst, "objectId", 53226618, true), "name", 1224700491, true));
 						}
 						else {
-							objectRef = ((string) (haxe.lang.Runtime.toString(haxe.lang.Runtime.getField(inst, "objId", 714210226, true))) );
-							// In the older format objId must be resolved through id to get the
-							// display name. The raw objId is still kept in objectRef for
+							objectRef = haxe.lang.Runtime.toString(haxe.lang.Runtime.getField(inst, "objId", 714210226, true));
+							// In the older format objId must be resolved through getResName to
+							// get the display name. The raw objId is still kept in objectRef for
 							// getObject.
-							objectName = ((string) (haxe.lang.Runtime.toString(this.id.__hx_invoke1_o(((double) (0) ), objectRef))) );
+							objectName = haxe.lang.Runtime.toString(this.getResName.__hx_invoke1_o(((double) (0) ), objectRef));
 						}
 						
-						string instId = ((string) (haxe.lang.Runtime.toString(haxe.lang.Runtime.getField(inst, "id", 23515, true))) );
-						string instName = ((string) (haxe.lang.Runtime.toString(haxe.lang.Runtime.getField(inst, "name", 1224700491, true))) );
+						string instId = haxe.lang.Runtime.toString(haxe.lang.Runtime.getField(inst, "id", 23515, true));
+						string instName = haxe.lang.Runtime.toString(haxe.lang.Runtime.getField(inst, "name", 1224700491, true));
 						object outInst = default(object);
 						double instX = haxe.lang.Runtime.getField_f(inst, "x", 120, true);
 						double instY = haxe.lang.Runtime.getField_f(inst, "y", 121, true);
 						// The hashes passed to DynamicObject must match the field names they pair
-						// with, in this case object, name, x and y. The hashed names stay in
+						// with, in this case obj, name, x and y. The hashed names stay in
 						// ascending order within each array, matching the layout of the other
 						// objects built in this file.
 						outInst = ((object) (new haxe.lang.DynamicObject(new int[]{5541879, 1224700491}, new object[]{objectName, instName}, new int[]{120, 121}, new double[]{instX, instY})) );
-						if ((this.v23[0] == false)) {
+						if ( ! (this.v23[0]) ) {
 							// In the older format the creation order lists instance ids. Each id
 							// is replaced in place by the instance name, so after every layer has
 							// been processed the list holds names. An id that is not found is only
@@ -252,7 +251,7 @@ namespace live.server {
 							haxe.lang.Runtime.setField(outInst, "scaleY", 1009117839, haxe.lang.Runtime.getField(inst, "scaleY", 1009117839, true));
 						}
 						
-						double instColor = ((double) (global::live.yy.YyRoomTools.getColor(haxe.lang.Runtime.getField(inst, "colour", 1183238220, true), this.v23[0])) );
+						double instColor = global::live.yy.YyRoomTools.getColor(haxe.lang.Runtime.getField(inst, "colour", 1183238220, true), this.v23[0]);
 						if ((instColor != 4.294967295E+09)) {
 							haxe.lang.Runtime.setField(outInst, "color", 1247572323, ((double) (instColor) ));
 						}
@@ -277,8 +276,7 @@ namespace live.server {
 							}
 							else {
 								int fieldIndex = 0;
-								global::Array<string> fields = default(global::Array<string>);
-								fields = global::Reflect.fields(((object) (obj) ));
+								global::Array<string> fields = global::Reflect.fields(((object) (obj) ));
 								while (( fieldIndex < fields.length )) {
 									string fieldName = fields[fieldIndex];
 									++fieldIndex;
@@ -312,7 +310,7 @@ namespace live.server {
 									propertyCode = ((string) (haxe.lang.Runtime.concat(propertyCode, haxe.lang.Runtime.toString(this.getPropExpr.__hx_invoke3_o(((double) (0) ), haxe.lang.Runtime.getField(prop, "propertyId", 1629161360, true), ((double) (0) ), haxe.lang.Runtime.getField(prop, "objectId", 53226618, true), ((double) (0) ), haxe.lang.Runtime.toString(haxe.lang.Runtime.getField(prop, "value", 834174833, true)))))) );
 								}
 								catch (global::System.Exception caughtException) {
-									haxe.NativeStackTrace.@exception = ((global::System.Exception) (caughtException) );
+									haxe.NativeStackTrace.@exception = caughtException;
 									object error = ((object) (haxe.Exception.caught(((object) (caughtException) )).unwrap()) );
 									string message = ((string) (haxe.lang.Runtime.concat(haxe.lang.Runtime.concat(haxe.lang.Runtime.concat("Couldn\'t retrieve field ", global::Std.@string(((object) (prop) ))), ": "), global::Std.@string(((object) (error))))) );
 									global::System.Console.Out.WriteLine(((object) (message) ));
@@ -323,13 +321,13 @@ namespace live.server {
 							haxe.lang.Runtime.toString(haxe.lang.Runtime.setField(outInst, "propertyCode", 531199010, ((object) (propertyCode) )));
 						}
 						
-						if ((this.v23[0] == true)) {
+						if (this.v23[0]) {
 							if (haxe.lang.Null<object>.ofDynamic<bool>(haxe.lang.Runtime.getField(inst, "hasCreationCode", 1607830374, true)).value) {
 								// The v23 format looks up creation code only when hasCreationCode
 								// is true, using the file name InstanceCreationCode_<name>.gml.
 								// For example, an instance named inst_A reads
 								// InstanceCreationCode_inst_A.gml.
-								string code = ((string) (haxe.lang.Runtime.toString(this.cc.__hx_invoke1_o(((double) (0) ), haxe.lang.Runtime.concat(haxe.lang.Runtime.concat("InstanceCreationCode_", haxe.lang.Runtime.toString(haxe.lang.Runtime.getField(inst, "name", 1224700491, true))), ".gml")))) );
+								string code = haxe.lang.Runtime.toString(this.readCodeFile.__hx_invoke1_o(((double) (0) ), haxe.lang.Runtime.concat(haxe.lang.Runtime.concat("InstanceCreationCode_", haxe.lang.Runtime.toString(haxe.lang.Runtime.getField(inst, "name", 1224700491, true))), ".gml")));
 								// Null or empty code is left out, so a blank creation file
 								// produces no creationCode field.
 								if (( ( code != null ) && ( ! (global::System.String.Equals(code, "", global::System.StringComparison.Ordinal)) ) )) {
@@ -340,7 +338,7 @@ namespace live.server {
 							
 						}
 						else {
-							string fileCode = ((string) (haxe.lang.Runtime.toString(this.cc.__hx_invoke1_o(((double) (0) ), haxe.lang.Runtime.toString(haxe.lang.Runtime.getField(inst, "creationCodeFile", 398147976, true))))) );
+							string fileCode = haxe.lang.Runtime.toString(this.readCodeFile.__hx_invoke1_o(((double) (0) ), haxe.lang.Runtime.toString(haxe.lang.Runtime.getField(inst, "creationCodeFile", 398147976, true))));
 							if (( ( fileCode != null ) && ( ! (global::System.String.Equals(fileCode, "", global::System.StringComparison.Ordinal)) ) )) {
 								haxe.lang.Runtime.toString(haxe.lang.Runtime.setField(outInst, "creationCode", 2019909868, ((object) (fileCode) )));
 							}
@@ -352,17 +350,16 @@ namespace live.server {
 					
 				}
 				
-				object outLayer = default(object);
-				outLayer = ((object) (new haxe.lang.DynamicObject(new int[]{1260028734}, new object[]{instances}, new int[]{}, new double[]{})) );
+				object outLayer = new haxe.lang.DynamicObject(new int[]{1260028734}, new object[]{instances}, new int[]{}, new double[]{});
 				return ((object) (finishLayer.__hx_invoke1_o(((double) (0) ), outLayer)) );
 			}
 			
 			// A plain GMRLayer keeps no fields of its own. Only what finishLayer adds survives.
-			if (global::System.String.Equals(((string) (haxe.lang.Runtime.toString(haxe.lang.Runtime.getField(layer, "modelName", 557206164, true))) ), ((string) ("GMRLayer") ), global::System.StringComparison.Ordinal)) {
+			if (global::System.String.Equals(haxe.lang.Runtime.toString(haxe.lang.Runtime.getField(layer, "modelName", 557206164, true)), "GMRLayer", global::System.StringComparison.Ordinal)) {
 				return finishLayer.__hx_invoke1_o(((double) (0) ), new haxe.lang.DynamicObject(new int[]{}, new object[]{}, new int[]{}, new double[]{}));
 			}
 			
-			if (global::System.String.Equals(((string) (haxe.lang.Runtime.toString(haxe.lang.Runtime.getField(layer, "modelName", 557206164, true))) ), ((string) ("GMRTileLayer") ), global::System.StringComparison.Ordinal)) {
+			if (global::System.String.Equals(haxe.lang.Runtime.toString(haxe.lang.Runtime.getField(layer, "modelName", 557206164, true)), "GMRTileLayer", global::System.StringComparison.Ordinal)) {
 				object tileLayer = layer;
 				object tileData = default(object);
 				int width;
@@ -496,9 +493,9 @@ namespace live.server {
 				haxe.lang.Null<double> tileX = haxe.lang.Null<object>.ofDynamic<double>(haxe.lang.Runtime.getField(tileLayer, "x", 120, true));
 				haxe.lang.Null<double> tileY = haxe.lang.Null<object>.ofDynamic<double>(haxe.lang.Runtime.getField(tileLayer, "y", 121, true));
 				object outTile = default(object);
-				// The tileset reference is resolved through id to a name, the same way sprite and
-				// object references are resolved.
-				string tilesetName = ((string) (haxe.lang.Runtime.toString(this.id.__hx_invoke1_o(((double) (0) ), haxe.lang.Runtime.getField(tileLayer, "tilesetId", 1918727727, true)))) );
+				// The tileset reference is resolved through getResName to a name, the same way
+				// sprite and object references are resolved.
+				string tilesetName = haxe.lang.Runtime.toString(this.getResName.__hx_invoke1_o(((double) (0) ), haxe.lang.Runtime.getField(tileLayer, "tilesetId", 1918727727, true)));
 				outTile = ((object) (new haxe.lang.DynamicObject(new int[]{120, 121, 271908229, 1167294772}, new object[]{tileX.toDynamic(), tileY.toDynamic(), tileData, tilesetName}, new int[]{}, new double[]{})) );
 				return ((object) (finishLayer.__hx_invoke1_o(((double) (0) ), outTile)) );
 			}
