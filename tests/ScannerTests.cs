@@ -50,7 +50,7 @@ public class ScannerTests {
 		GmlLiveData.reset();
 		GMLiveScanner.identIsLiveCall_map = GMLiveScanner.identIsLiveCall_init();
 		GMLiveScanner.config = config;
-		GmlParser.setVersion(23);
+		GmlParser.setVersion(api.ApiVersion.v23);
 	}
 
 	static string Pairs(global::Array<string> a) {

@@ -37,10 +37,9 @@ namespace live.server {
 			live.server.GmlLiveData.macroMap = new haxe.ds.StringMap<string>();
 			string live_auto_call = "if (false) {}";
 			((haxe.ds.StringMap<string>) (haxe.ds.StringMap<object>.__hx_cast<string>(((haxe.ds.StringMap) (live.server.GmlLiveData.macroMap)))) ).@set("live_auto_call", live_auto_call);
-			string[] tmp = new string[]{"live_auto_call", live_auto_call};
 			// macroPairs holds names and values interleaved as name, value, name, value, so its
 			// length is twice the macro count.
-			live.server.GmlLiveData.macroPairs = new Array<string>(tmp);
+			live.server.GmlLiveData.macroPairs = new Array<string>(new string[]{"live_auto_call", live_auto_call});
 			live.server.GmlLiveData.enumMap = new haxe.ds.StringMap<string>();
 			live.server.GmlLiveData.enumList = new Array<string>(new string[]{});
 			live.server.GmlLiveData.enumNames = new Array<string>(new string[]{});
@@ -112,10 +111,10 @@ namespace live.server {
 								int _g6 = 0;
 								Array<object> _g7 = ((Array<object>) (Array<object>.__hx_cast<object>(((Array) (constants.findAll("constant"))))) );
 								while (_g6 < _g7.length) {
-									sf.gml.SfGmx gmc = ((sf.gml.SfGmx) (_g7[_g6]) );
+									sf.gml.SfGmx constantGmx = ((sf.gml.SfGmx) (_g7[_g6]) );
 									_g6 = (_g6 + 1);
-									string key = gmc.findText("name");
-									string value = gmc.findText("value");
+									string key = constantGmx.findText("name");
+									string value = constantGmx.findText("value");
 									// The first definition of a name wins, and later duplicates
 									// are ignored. This same rule applies wherever constants are
 									// merged into macroMap, but a config's value replaces it.
@@ -319,16 +318,16 @@ namespace live.server {
 					while (_g2 < _g3.length) {
 						sf.gml.SfGmx extGmx = ((sf.gml.SfGmx) (_g3[_g2]) );
 						_g2 = (_g2 + 1);
-						string gmx_extGmx_text = extGmx.text;
+						string extPath = extGmx.text;
 						// A failing extension is logged and skipped, so the rest of the project
 						// still indexes.
 						try {
-							live.server.GmlLiveData.load1ext(haxe.io.Path.join(new Array<string>(new string[]{prjPath,gmx_extGmx_text})));
+							live.server.GmlLiveData.load1ext(haxe.io.Path.join(new Array<string>(new string[]{prjPath,extPath})));
 						}
 						catch (global::System.Exception __e){
 							global::haxe.NativeStackTrace.exception = __e;
 							object e1 = global::haxe.Exception.caught(__e).unwrap();
-							System.Console.WriteLine(( ( ( "Error indexing " + gmx_extGmx_text ) + ": " ) + Std.@string(e1) ));
+							System.Console.WriteLine(( ( ( "Error indexing " + extPath ) + ": " ) + Std.@string(e1) ));
 						}
 						
 					}
@@ -745,13 +744,13 @@ namespace live.server {
 		/// scripts are reordered so they are queued first.
 		/// </summary>
 		public static void load23(string pjText, string config) {
-			live.server.GmlParser.setVersion(23);
+			live.server.GmlParser.setVersion(api.ApiVersion.v23);
 			string path = live.server.GmlLiveData.projectDir;
 			object json = new live.yy.YyJsonParser(pjText).doParse();
 			Array<object> _g = ((Array<object>) (Array<object>.__hx_cast<object>(((Array) (Reflect.field(json, "resources"))))) );
 			// Picks out script resources whose path contains "macros", so their code can be queued
 			// first.
-			Array<object> before = new Array<object>(new object[]{});
+			Array<object> macroScripts = new Array<object>(new object[]{});
 			{
 				int _g1 = 0;
 				int _g2 = _g.length;
@@ -761,7 +760,7 @@ namespace live.server {
 					string path2 = Runtime.toString(Reflect.field(Reflect.field(res, "id"), "path"));
 					if (path2.StartsWith("scripts/")) {
 						if (StringExt.indexOf(path2, "macros", default(global::haxe.lang.Null<int>)) >= 0) {
-							before.push(res);
+							macroScripts.push(res);
 						}
 						
 					}
@@ -772,13 +771,13 @@ namespace live.server {
 			
 			// Walks the macro scripts from last to first and moves each to the front, so they keep
 			// their relative order and are queued ahead of every other resource.
-			Array<object> _g3 = ((Array<object>) (before) );
+			Array<object> _g3 = ((Array<object>) (macroScripts) );
 			int _g4 = _g3.length;
 			while ((_g4 > 0)) {
 				_g4 = (_g4 - 1);
-				object poot = ((object) (_g3[_g4]) );
-				((Array<object>) (Array<object>.__hx_cast<object>(((Array) (Reflect.field(json, "resources")))))) .remove(poot);
-				((Array<object>) (Array<object>.__hx_cast<object>(((Array) (Reflect.field(json, "resources")))))) .unshift(poot);
+				object macroScript = ((object) (_g3[_g4]) );
+				((Array<object>) (Array<object>.__hx_cast<object>(((Array) (Reflect.field(json, "resources")))))) .remove(macroScript);
+				((Array<object>) (Array<object>.__hx_cast<object>(((Array) (Reflect.field(json, "resources")))))) .unshift(macroScript);
 			}
 			
 			int _g13 = 0;
@@ -921,11 +920,11 @@ namespace live.server {
 				int _g1 = 0;
 				Array<object> _g2 = ((Array<object>) (live.server.GmlLiveData.scanSoon) );
 				while (_g1 < _g2.length) {
-					object pool = ((object) (_g2[_g1]) );
+					object item = ((object) (_g2[_g1]) );
 					_g1 = (_g1 + 1);
 					// Code that could not be read is null and gets no macro pass.
-					if (Runtime.toString(Reflect.field(pool, "code")) != null) {
-						tools.ERegTools.each(rx_macros, Runtime.toString(Reflect.field(pool, "code")), new GmlLiveData_load_401__Fun(rx_livecall));
+					if (Runtime.toString(Reflect.field(item, "code")) != null) {
+						tools.ERegTools.each(rx_macros, Runtime.toString(Reflect.field(item, "code")), new GmlLiveData_load_401__Fun(rx_livecall));
 					}
 					
 				}
@@ -937,15 +936,15 @@ namespace live.server {
 				int _g11 = 0;
 				Array<object> _g12 = ((Array<object>) (live.server.GmlLiveData.scanSoon) );
 				while (_g11 < _g12.length) {
-					object pool1 = ((object) (_g12[_g11]) );
+					object item = ((object) (_g12[_g11]) );
 					_g11 = (_g11 + 1);
 					// Scanning only starts after every load step has queued its code, so the macro
 					// and object maps are complete by the time the scanner runs.
-					int ex = live.server.GMLiveScanner.scan(Runtime.toString(Reflect.field(pool1, "name")), Runtime.toString(Reflect.field(pool1, "path")), Runtime.toString(Reflect.field(pool1, "code")), Runtime.toString(Reflect.field(pool1, "fmt")), ((live.server.YyEventRef) (Reflect.field(pool1, "event")) ));
+					int added = live.server.GMLiveScanner.scan(Runtime.toString(Reflect.field(item, "name")), Runtime.toString(Reflect.field(item, "path")), Runtime.toString(Reflect.field(item, "code")), Runtime.toString(Reflect.field(item, "fmt")), ((live.server.YyEventRef) (Reflect.field(item, "event")) ));
 					// The warning text is printed only when the event also carries a warning and
 					// the scanner returns a positive count.
-					if (Runtime.toString(Reflect.field(pool1, "gmxWarn")) != null && ex > 0) {
-						System.Console.WriteLine(Reflect.field(pool1, "gmxWarn"));
+					if (Runtime.toString(Reflect.field(item, "gmxWarn")) != null && added > 0) {
+						System.Console.WriteLine(Reflect.field(item, "gmxWarn"));
 					}
 					
 				}

@@ -14,14 +14,13 @@ namespace live.server{
 			// The argument arrives either as a boxed dynamic or, when undefined, through the float
 			// slot; both paths are cast to EReg.
 			EReg matches = ( ( __fn_dyn1 == haxe.lang.Runtime.undefined ) ? ( ( EReg ) ( ( object ) ( __fn_float1 ) ) ) : ( ( EReg ) ( __fn_dyn1 ) ) );
-			string funcSub = matches.matched(2);
-			// Group 2 holds the function body; only bodies matching rxLive register the name from
-			// group 1.
-			if (this.rxLive.match(funcSub)) 
+			string value = matches.matched(2);
+			// Group 2 is the macro's value; a macro whose value matches rxLive (contains a live
+			// call) registers its name (group 1) as a live-call identifier.
+			if (this.rxLive.match(value)) 
 			{
 				string key = matches.matched(1);
-				matches.matched(2);
-				(( haxe.ds.StringMap<bool> ) haxe.ds.StringMap<object>.__hx_cast<bool>(( haxe.ds.StringMap ) ( ( object ) GMLiveScanner.identIsLiveCall_map )) ).set(key, true);
+				GMLiveScanner.identIsLiveCall_map.set(key, true);
 			}
 			
 			
