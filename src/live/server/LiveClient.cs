@@ -64,7 +64,7 @@ namespace live.server
 				__hx_this.buildDate = global::Std.parseFloat(buildDateStr);
 				// parseFloat yields NaN for text that is not a number. NaN would make every later
 				// "fileTime > buildDate" test false, so it is reset to 0.
-				if (double.IsNaN(((double) (__hx_this.buildDate) )))
+				if (double.IsNaN(__hx_this.buildDate))
 				{
 					__hx_this.buildDate = ((double) (0) );
 				}
@@ -96,29 +96,29 @@ namespace live.server
 		public virtual void updateTime()
 		{
 			global::Date tm = new global::Date(global::System.DateTime.Now);
-			this.time = ((double) (((double) ((global::System.TimeZone.CurrentTimeZone.ToUniversalTime(tm.date).Ticks - global::Date.epochTicks)) / ((double) (10000) ))) );
-			global::StringBuf tmp = new global::StringBuf();
-			int tmp1 = tm.date.Hour;
-			if ((tmp1 < 10))
+			this.time = (global::System.TimeZone.CurrentTimeZone.ToUniversalTime(tm.date).Ticks - global::Date.epochTicks) / 10000.0;
+			global::StringBuf buf = new global::StringBuf();
+			int hour = tm.date.Hour;
+			if ((hour < 10))
 			{
-				tmp.addChar(48);
+				buf.addChar(48);
 			}
-			tmp.b.Append(global::Std.@string(tmp1));
-			tmp.addChar(58);
-			int tmp11 = tm.date.Minute;
-			if ((tmp11 < 10))
+			buf.b.Append(global::Std.@string(hour));
+			buf.addChar(58);
+			int minute = tm.date.Minute;
+			if ((minute < 10))
 			{
-				tmp.addChar(48);
+				buf.addChar(48);
 			}
-			tmp.b.Append(global::Std.@string(tmp11));
-			tmp.addChar(58);
-			int tmp12 = tm.date.Second;
-			if ((tmp12 < 10))
+			buf.b.Append(global::Std.@string(minute));
+			buf.addChar(58);
+			int second = tm.date.Second;
+			if ((second < 10))
 			{
-				tmp.addChar(48);
+				buf.addChar(48);
 			}
-			tmp.b.Append(global::Std.@string(tmp12));
-			this.timeStr = tmp.b.ToString();
+			buf.b.Append(global::Std.@string(second));
+			this.timeStr = buf.b.ToString();
 		}
 		
 		
@@ -130,8 +130,7 @@ namespace live.server
 		/// </summary>
 		public virtual void procDeltas<T, P>(global::haxe.ds.StringMap<string> e, string prefix, global::Array<T> list, global::haxe.ds.StringMap<T> map, global::haxe.lang.Function create, global::haxe.lang.Function parse)
 		{
-			global::haxe.lang.Null<string> tmp = e.get(global::haxe.lang.Runtime.concat(prefix, "0"));
-			string txt = global::haxe.lang.Runtime.toString(tmp.toDynamic());
+			string txt = global::haxe.lang.Runtime.toString(e.get(global::haxe.lang.Runtime.concat(prefix, "0")).toDynamic());
 			if (( txt != null ))
 			{
 				int _g = 0;
@@ -163,7 +162,7 @@ namespace live.server
 					// map key. Without one, the raw text is the name and parsed stays default.
 					if (( parse != null ))
 					{
-						object parsed1 = parse.__hx_invoke1_o(( (double) (0.0) ), s1);
+						object parsed1 = parse.__hx_invoke1_o(0.0, s1);
 						parsed = global::haxe.lang.Runtime.genericCast<P>(parsed1);
 						name = global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(parsed, "name", 1224700491, true));
 					}
@@ -324,9 +323,9 @@ namespace live.server
 			global::Array<object> rooms = this.procUpdate<object, object>(this.roomList);
 			global::Array<object> pointPaths = this.procUpdate<object, object>(this.pointPathList);
 			global::Array<object> incFiles = this.procUpdate<object, object>(this.includedFileList);
-			global::Array<object> animcurves = this.procUpdate<object, object>(this.animCurveList);
+			global::Array<object> animCurves = this.procUpdate<object, object>(this.animCurveList);
 			// Reply: the changed-script list plus one update array per asset kind.
-			return new haxe.lang.DynamicObject(new int[]{10018423, 1342447771, 1460307739, 1602922702, 1660288624, 1757727444, 1835100664}, new object[]{data, shaders, pointPaths, sprites, incFiles, animcurves, rooms}, new int[]{}, new double[]{});
+			return new haxe.lang.DynamicObject(new int[]{10018423, 1342447771, 1460307739, 1602922702, 1660288624, 1757727444, 1835100664}, new object[]{data, shaders, pointPaths, sprites, incFiles, animCurves, rooms}, new int[]{}, new double[]{});
 		}
 		
 		/// <summary>

@@ -9,18 +9,18 @@ namespace live.server
 	/// </summary>
 	public class LiveClient_update_151__Fun : global::haxe.lang.Function
 	{
-		public LiveClient_update_151__Fun(bool v2, global::live.server.LiveClient _gthis) : base(2, 0)
+		public LiveClient_update_151__Fun(bool gms2, global::live.server.LiveClient _gthis) : base(2, 0)
 		{
-			this.v2 = v2;
+			this.gms2 = gms2;
 			this._gthis = _gthis;
 		}
 		
-		public bool v2;
+		public bool gms2;
 		public global::live.server.LiveClient _gthis;
 		public override object __hx_invoke2_o(double __fn_float1, object __fn_dyn1, double __fn_float2, object __fn_dyn2)
 		{
 			string name = ((global::haxe.lang.Runtime.undefined != __fn_dyn1) ? global::haxe.lang.Runtime.toString(__fn_dyn1) : global::haxe.lang.Runtime.toString(__fn_float1));
-			return new global::live.server.LiveRoom(name, this._gthis.longen(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("rooms/", name), ( ( this.v2 ) ? global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("/", name), ".yy") : (("." + "room") + ".gmx") ))), ((double) (this._gthis.buildDate) ));
+			return new global::live.server.LiveRoom(name, this._gthis.longen(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("rooms/", name), ( ( this.gms2 ) ? global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("/", name), ".yy") : ".room.gmx" ))), this._gthis.buildDate);
 		}
 		
 	}

@@ -3,23 +3,23 @@ using haxe.lang;
 namespace live.server
 {
 	/// <summary>
-	/// Creates a LivePointPath at paths/&lt;name&gt;/&lt;name&gt;.yy with v2, otherwise at
+	/// Creates a LivePointPath at paths/&lt;name&gt;/&lt;name&gt;.yy with gms2, otherwise at
 	/// paths/&lt;name&gt;.path.gmx. longen checks the path.
 	/// </summary>
 	public class LiveClient_update_154__Fun : global::haxe.lang.Function
 	{
-		public LiveClient_update_154__Fun(bool v2, global::live.server.LiveClient _gthis) : base(2, 0)
+		public LiveClient_update_154__Fun(bool gms2, global::live.server.LiveClient _gthis) : base(2, 0)
 		{
-			this.v2 = v2;
+			this.gms2 = gms2;
 			this._gthis = _gthis;
 		}
 		
-		public bool v2;
+		public bool gms2;
 		public global::live.server.LiveClient _gthis;
 		public override object __hx_invoke2_o(double __fn_float1, object __fn_dyn1, double __fn_float2, object __fn_dyn2)
 		{
 			string name = ((global::haxe.lang.Runtime.undefined != __fn_dyn1) ? global::haxe.lang.Runtime.toString(__fn_dyn1) : global::haxe.lang.Runtime.toString(__fn_float1));
-			return new global::live.server.LivePointPath(name, this._gthis.longen(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("paths/", name), ( ( this.v2 ) ? global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("/", name), ".yy") : (("." + "path") + ".gmx") ))));
+			return new global::live.server.LivePointPath(name, this._gthis.longen(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("paths/", name), ( ( this.gms2 ) ? global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("/", name), ".yy") : ".path.gmx" ))));
 		}
 		
 	}

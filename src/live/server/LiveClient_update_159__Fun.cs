@@ -15,11 +15,11 @@ namespace live.server
 		
 		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1)
 		{
-			string stepsFile = ((global::haxe.lang.Runtime.undefined != __fn_dyn1) ? global::haxe.lang.Runtime.toString(__fn_dyn1) : global::haxe.lang.Runtime.toString(__fn_float1));
-			int ind = global::haxe.lang.StringExt.indexOf(stepsFile, "-", default(global::haxe.lang.Null<int>));
-			string file = ind >= 0 ? global::haxe.lang.StringExt.substring(stepsFile, 0, new global::haxe.lang.Null<int>(( (int) (ind) ), true)) : stepsFile;
-			global::haxe.lang.Null<int> steps = ind >= 0 ? global::Std.parseInt(global::haxe.lang.StringExt.substring(stepsFile, ind + 1, default(global::haxe.lang.Null<int>))) : new global::haxe.lang.Null<int>(16, true);
-			return new haxe.lang.DynamicObject(new int[]{68058023, 1224700491}, new object[]{steps.toDynamic(), file}, new int[]{}, new double[]{});
+			string entry = ((global::haxe.lang.Runtime.undefined != __fn_dyn1) ? global::haxe.lang.Runtime.toString(__fn_dyn1) : global::haxe.lang.Runtime.toString(__fn_float1));
+			int dash = global::haxe.lang.StringExt.indexOf(entry, "-", default(global::haxe.lang.Null<int>));
+			string name = dash >= 0 ? global::haxe.lang.StringExt.substring(entry, 0, new global::haxe.lang.Null<int>(dash, true)) : entry;
+			global::haxe.lang.Null<int> steps = dash >= 0 ? global::Std.parseInt(global::haxe.lang.StringExt.substring(entry, dash + 1, default(global::haxe.lang.Null<int>))) : new global::haxe.lang.Null<int>(16, true);
+			return new haxe.lang.DynamicObject(new int[]{68058023, 1224700491}, new object[]{steps.toDynamic(), name}, new int[]{}, new double[]{});
 		}
 		
 		/// <summary>
