@@ -162,38 +162,38 @@ namespace live.server
 		}
 		
 		
-		public static string handleInit(haxe.ds.StringMap<string> e)
+		public static string handleInit(haxe.ds.StringMap<string> parameters)
 		{
-			if (haxe.lang.Runtime.toString(e.@get("password").toDynamic()) != password)
+			if (haxe.lang.Runtime.toString(parameters.@get("password").toDynamic()) != password)
 			{
 				return error(401, "password mismatch");
 			}
 			string config;
-			if (!e.exists("config"))
+			if (!parameters.exists("config"))
 			{
 				config = "Default";
 			}
 			else
 			{
-				config = haxe.lang.Runtime.toString(e.@get("config").toDynamic());
+				config = haxe.lang.Runtime.toString(parameters.@get("config").toDynamic());
 			}
-			bool upToDate = e.exists("version") && Std.parseInt(haxe.lang.Runtime.toString(e.@get("version").toDynamic())).value >= 106;
+			bool upToDate = parameters.exists("version") && Std.parseInt(haxe.lang.Runtime.toString(parameters.@get("version").toDynamic())).value >= 106;
 			if (!upToDate)
 			{
 				global::System.Console.WriteLine((object)"WARNING: Outdated GMLive extension detected. Consider updating!");
 			}
-			setStateText(haxe.lang.Runtime.concat(haxe.lang.Runtime.concat("[", haxe.lang.Runtime.toString(e.@get("origin").toDynamic())), "] preparing..."));
+			setStateText(haxe.lang.Runtime.concat(haxe.lang.Runtime.concat("[", haxe.lang.Runtime.toString(parameters.@get("origin").toDynamic())), "] preparing..."));
 			double started = Sys.time();
 			GmlLiveData.load(project, config);
-			string clientOrigin = haxe.lang.Runtime.toString(e.@get("origin").toDynamic());
-			string clientRuntime = haxe.lang.Runtime.toString(e.@get("runtime").toDynamic());
-			LiveClient client = new LiveClient(clientOrigin, clientRuntime, haxe.lang.Runtime.toString(e.@get("buildDate").toDynamic()));
+			string clientOrigin = haxe.lang.Runtime.toString(parameters.@get("origin").toDynamic());
+			string clientRuntime = haxe.lang.Runtime.toString(parameters.@get("runtime").toDynamic());
+			LiveClient client = new LiveClient(clientOrigin, clientRuntime, haxe.lang.Runtime.toString(parameters.@get("buildDate").toDynamic()));
 			clientMap.@set(client.guid, client);
 			clientList.push(client);
 			setStateText(haxe.lang.Runtime.concat(haxe.lang.Runtime.concat("[", Std.@string(client)), "] updating..."));
-			object update = client.update(e);
+			object update = client.update(parameters);
 			Array<object> files = (Array<object>)Array<object>.__hx_cast<object>((Array)haxe.lang.Runtime.getField(update, "files", 10018423, true));
-			Array<string> scripts = haxe.lang.Runtime.toString(e.@get("noscripts").toDynamic()) != null ? new Array<string>(new string[0]) : GmlLiveData.scriptPairs;
+			Array<string> scripts = haxe.lang.Runtime.toString(parameters.@get("noscripts").toDynamic()) != null ? new Array<string>(new string[0]) : GmlLiveData.scriptPairs;
 			int[] fieldHashes = new int[] { 10018423, 339281328, 499526101, 753138696, 814455527, 1148067209, 1602650542, 1887909458, 2040897831 };
 			object[] fieldValues = new object[]
 			{
@@ -216,9 +216,9 @@ namespace live.server
 		}
 		
 		
-		public static string handleUpdate(haxe.ds.StringMap<string> e)
+		public static string handleUpdate(haxe.ds.StringMap<string> parameters)
 		{
-			string guid = haxe.lang.Runtime.toString(e.@get("guid").toDynamic());
+			string guid = haxe.lang.Runtime.toString(parameters.@get("guid").toDynamic());
 			if (guid == null)
 			{
 				return error(401, "no session GUID");
@@ -228,9 +228,9 @@ namespace live.server
 			{
 				return error(401, "unknown session ID (did you re-open the server while the game is running?)");
 			}
-			client.origin = haxe.lang.Runtime.toString(e.@get("origin").toDynamic());
+			client.origin = haxe.lang.Runtime.toString(parameters.@get("origin").toDynamic());
 			double started = Sys.time();
-			object update = client.update(e);
+			object update = client.update(parameters);
 			Array<object> files = (Array<object>)Array<object>.__hx_cast<object>((Array)haxe.lang.Runtime.getField(update, "files", 10018423, true));
 			Array<object> sprites = (Array<object>)Array<object>.__hx_cast<object>((Array)haxe.lang.Runtime.getField(update, "sprites", 1602922702, true));
 			Array<object> rooms = (Array<object>)Array<object>.__hx_cast<object>((Array)haxe.lang.Runtime.getField(update, "rooms", 1835100664, true));
@@ -720,8 +720,7 @@ namespace live.server
 				global::System.Console.WriteLine((object)haxe._CallStack.CallStack_Impl_.toString(haxe._CallStack.CallStack_Impl_.exceptionStack(default(haxe.lang.Null<bool>))));
 				if (Sys.args().length == 0)
 				{
-					global::System.Console.WriteLine((object)"Press any key to exit!");
-					Sys.getChar(false);
+					readKey();
 				}
 			}
 		}
