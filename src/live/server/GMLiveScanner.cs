@@ -1,6 +1,5 @@
 using System;
 using haxe.lang;
-using ast;
 
 namespace live.server {
 	public class GMLiveScanner_scan_47__Fun : Function {
@@ -23,26 +22,25 @@ namespace live.server {
 			// The count is the highest argument index plus one, so argMax 2 gives 3 and
 			// ":name(_,_,_)". With no index seen, a set argVar gives -1 and is written as "(...)";
 			// otherwise 0 gives "()".
-			int a = ((argMax[0] >= 0) ? (argMax[0] + 1) : (argVar[0] ? -1 : 0));
-			string b = Runtime.concat(Runtime.concat(":", name1[0]), "(");
+			int argCount = ((argMax[0] >= 0) ? (argMax[0] + 1) : (argVar[0] ? -1 : 0));
+			string sig = Runtime.concat(Runtime.concat(":", name1[0]), "(");
 			// Any function inside the script also makes the signature "(...)".
-			if((a >= 0) && !(hasFunctions[0])) {
-				int c = 0;
-				int d = a;
-				while((c < d)) {
-					int e = c++;
-					if((e > 0)) {
-						b = Runtime.concat(b, ",");
+			if((argCount >= 0) && !(hasFunctions[0])) {
+				int i = 0;
+				while((i < argCount)) {
+					int arg = i++;
+					if((arg > 0)) {
+						sig = Runtime.concat(sig, ",");
 					}
-					b = Runtime.concat(b, "_");
+					sig = Runtime.concat(sig, "_");
 				}
 			} else {
-				b = Runtime.concat(b, "...");
+				sig = Runtime.concat(sig, "...");
 			}
-			b = Runtime.concat(b, ")");
+			sig = Runtime.concat(sig, ")");
 			// Name and signature are pushed as adjacent pairs; keep this order.
 			GmlLiveData.scriptPairs.push(name1[0]);
-			GmlLiveData.scriptPairs.push(b);
+			GmlLiveData.scriptPairs.push(sig);
 			return null;
 		}
 
@@ -61,24 +59,24 @@ namespace live.server {
 
 		public override object __hx_invoke2_o(double __fn_float1, object __fn_dyn1, double __fn_float2, object __fn_dyn2) {
 			// Each argument arrives in the float slot when its dynamic slot is undefined.
-			bool a = ((__fn_dyn2 == Runtime.undefined) ? Runtime.toBool((object) __fn_float2) : global::haxe.lang.Runtime.toBool(__fn_dyn2));
-			GMLiveScanner_CurlyLayer b = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((GMLiveScanner_CurlyLayer) ((object) __fn_float1) ) : ((GMLiveScanner_CurlyLayer) (__fn_dyn1) ));
-			if((b == null)) {
+			bool isFunc = ((__fn_dyn2 == Runtime.undefined) ? Runtime.toBool((object) __fn_float2) : global::haxe.lang.Runtime.toBool(__fn_dyn2));
+			GMLiveScanner_CurlyLayer layer = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((GMLiveScanner_CurlyLayer) ((object) __fn_float1) ) : ((GMLiveScanner_CurlyLayer) (__fn_dyn1) ));
+			if((layer == null)) {
 				return null;
 			}
-			if((b.livePos == null)) {
+			if((layer.livePos == null)) {
 				return null;
 			}
 			// A null or empty scope name only warns and registers nothing.
-			if(((b.name == null) || (b.name == ""))) {
-				Console.WriteLine(Runtime.concat(Runtime.concat(Runtime.concat("Warning: live_call outside of named scope in `", path), "` "), b.livePos.toStringIn(src)));
+			if(((layer.name == null) || (layer.name == ""))) {
+				Console.WriteLine(Runtime.concat(Runtime.concat(Runtime.concat("Warning: live_call outside of named scope in `", path), "` "), layer.livePos.toStringIn(src)));
 				return null;
 			}
-			LiveFile c = new LiveFile(b.name, b.id, path, 0, @event);
-			if(a) {
-				c.isFunction = true;
+			LiveFile file = new LiveFile(layer.name, layer.id, path, 0, @event);
+			if(isFunc) {
+				file.isFunction = true;
 			}
-			GmlLiveData.files.push(c);
+			GmlLiveData.files.push(file);
 			return null;
 		}
 
