@@ -1,9 +1,9 @@
 namespace live.server {
 	/// <summary>
 	/// One curly-brace scope met by GMLiveScanner.scan. name is null for a plain block; the
-	/// whole file (the outermost layer) and 2.3 function scopes carry their name ("" for a file
-	/// without one) and id, the runtime ident of that scope. livePos is where the first live
-	/// call inside the named scope is.
+	/// whole file (the outermost layer), #define sections and 2.3 function scopes carry their
+	/// name ("" for a file without one) and id, the runtime ident of that scope. livePos is
+	/// where the first live call inside the named scope is.
 	/// </summary>
 	public class GMLiveScanner_CurlyLayer : haxe.lang.HxObject {
 		public GMLiveScanner_CurlyLayer(haxe.lang.EmptyObject empty) {
