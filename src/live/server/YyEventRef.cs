@@ -42,23 +42,22 @@ namespace live.server {
                     // Only the first problem of the event is kept. Later unsupported actions leave
                     // the message unchanged.
                     if (live.server.YyEventRef.readError == null) {
-                        live.server.YyEventRef.readError = haxe.lang.Runtime.concat(haxe.lang.Runtime.concat(haxe.lang.Runtime.concat(haxe.lang.Runtime.concat("Unsupported library ID", " in action "), haxe.lang.Runtime.toString(((object) (nActions) ))), " of "), eventName);
+                        live.server.YyEventRef.readError = haxe.lang.Runtime.concat(haxe.lang.Runtime.concat(haxe.lang.Runtime.concat("Unsupported library ID in action ", haxe.lang.Runtime.toString(((object) (nActions) ))), " of "), eventName);
                     }
                 } else if (action.findText("id") != "603") {
                     // Inside that library, only action id "603" is turned into code. Others are
                     // reported the same way as a foreign library.
                     if (live.server.YyEventRef.readError == null) {
-                        live.server.YyEventRef.readError = haxe.lang.Runtime.concat(haxe.lang.Runtime.concat(haxe.lang.Runtime.concat(haxe.lang.Runtime.concat("Unsupported action ID", " in action "), haxe.lang.Runtime.toString(((object) (nActions) ))), " of "), eventName);
+                        live.server.YyEventRef.readError = haxe.lang.Runtime.concat(haxe.lang.Runtime.concat(haxe.lang.Runtime.concat("Unsupported action ID in action ", haxe.lang.Runtime.toString(((object) (nActions) ))), " of "), eventName);
                     }
                 } else {
                     // The code is read from the first argument's string node. An action without
                     // that path would fail here, not be reported.
                     string code = action.find("arguments").find("argument").find("string").text;
-                    System.Text.StringBuilder sb2 = new System.Text.StringBuilder();
-                    sb2.Append(Std.@string(code));
+                    string text = Std.@string(code);
                     // Actions with empty code add nothing, not even a separator, so blank actions
                     // leave no empty lines.
-                    if (sb2.Length > 0) {
+                    if (text.Length > 0) {
                         // A CRLF goes only between non-empty blocks, so the result has no leading
                         // or trailing separator.
                         if (sb.Length > 0) {
@@ -69,9 +68,9 @@ namespace live.server {
                         // naming that instance. For example, "a" for self and then "b" for other
                         // give "a\r\nwith (other) {\r\nb\r\n}".
                         if (who != "self") {
-                            sb.Append(Std.@string(haxe.lang.Runtime.concat(haxe.lang.Runtime.concat("with (", who), ") {\r\n")));
+                            sb.Append(haxe.lang.Runtime.concat(haxe.lang.Runtime.concat("with (", who), ") {\r\n"));
                         }
-                        sb.Append(Std.@string(sb2.ToString()));
+                        sb.Append(text);
                         if (who != "self") {
                             sb.Append("\r\n}");
                         }

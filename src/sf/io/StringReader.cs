@@ -67,11 +67,11 @@ namespace sf.io {
         /// 3.
         /// </summary>
         public int read() {
-            string s = this.source; int __temp_postincr77 = this.pos++; int c = __temp_postincr77;
+            string s = this.source; int i = this.pos++;
             // Casting to uint makes a negative index wrap to a huge value. One comparison thus
             // rejects both negative positions and positions at or past the end.
-            if (((uint) (c) ) < s.Length) {
-                return ((int) (s[c]) );
+            if (((uint) (i) ) < s.Length) {
+                return ((int) (s[i]) );
             } else {
                 return -1;
             }
