@@ -63,7 +63,7 @@ namespace live.server {
 			while (i < events.length) {
 				sf.gml.SfGmx evt = ((sf.gml.SfGmx) (events[i]) );
 				i++;
-				haxe.ds.StringMap<string> attrs = ((haxe.ds.StringMap<string>) (haxe.ds.StringMap<object>.__hx_cast<string>(((haxe.ds.StringMap) ((object) (evt.attrMap))))) );
+				haxe.ds.StringMap<string> attrs = evt.attrMap;
 				if (Runtime.toString(attrs.@get("eventtype").toDynamic()) == this.@event.type && Runtime.toString(attrs.@get("enumb").toDynamic()) == this.@event.numb && Runtime.toString(attrs.@get("ename").toDynamic()) == this.@event.name) {
 					return live.server.YyEventRef.readEvent(evt, this.ident);
 				}

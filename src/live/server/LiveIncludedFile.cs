@@ -36,7 +36,7 @@ namespace live.server
 			
 			object data = new global::haxe.lang.DynamicObject(new int[]{}, new object[]{}, new int[]{}, new double[]{});
 			global::haxe.lang.Runtime.setField(data, "path", 1246881189, this.name);
-			global::haxe.lang.Runtime.setField(data, "data", 1113806378, ((string) (global::haxe.crypto.Base64.encode(((global::haxe.io.Bytes) (contents[0]) ), default(global::haxe.lang.Null<bool>))) ));
+			global::haxe.lang.Runtime.setField(data, "data", 1113806378, global::haxe.crypto.Base64.encode(((global::haxe.io.Bytes) (contents[0]) ), default(global::haxe.lang.Null<bool>)));
 			return data;
 		}
 		

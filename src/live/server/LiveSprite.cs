@@ -88,7 +88,7 @@ namespace live.server
 			{
 				global::haxe.io.Bytes bytes = ((global::haxe.io.Bytes) (contents[i]) );
 				i = ( i + 1 );
-				images.push(((string) (global::haxe.crypto.Base64.encode(bytes, default(global::haxe.lang.Null<bool>))) ));
+				images.push(global::haxe.crypto.Base64.encode(bytes, default(global::haxe.lang.Null<bool>)));
 			}
 			
 			// data is rebuilt whenever the sprite file is parsed, so the frames can be set on it.
