@@ -14,8 +14,8 @@ namespace live.server {
 		
 		
 		/// <summary>
-		/// The GML dialect of the loaded project: 14 (GMS1), 20 (GMS2 up to 2.2) or 23 (2.3+).
-		/// 23 is compared with api.ApiVersion.v23 and 14 as a bare number; 20 is never tested for.
+		/// The GML dialect of the loaded project: 14 (GMS1), 20 (GMS2 up to 2.2) or 23 (2.3+,
+		/// api.ApiVersion.v23).
 		/// </summary>
 		public static int defaultVersion;
 		
